@@ -16,7 +16,6 @@ using System.Windows.Forms;
 using ComponentOwl.BetterListView;
 using DataManager;
 using mileto.Properties;
-using ScreenScraper;
 
 namespace mileto
 {

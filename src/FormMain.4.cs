@@ -10,9 +10,7 @@
  * a "Name(count)" shape that several handlers rewrite after rows move.
  */
 using ComponentOwl.BetterListView;
-using EASendMail;
 using Microsoft.Win32;
-using ScreenScraper;
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;

@@ -18,9 +18,7 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using ComponentOwl.BetterListView;
-using EASendMail;
 using mileto;
-using ScreenScraper;
 
 namespace mileto
 {

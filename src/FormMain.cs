@@ -840,10 +840,10 @@ namespace mileto
 			if(temp.Contains("-"))
 				return;
 			
-			// Affiche la mention d'évaluation dans le titre toutes les 5 secondes
+			// Affiche la mention d'évaluation et le temps restant dans le titre toutes les 5 secondes
 			if(seconde.Substring(1,1) == "5" || seconde.Substring(1,1) == "0")
 			{
-				this.Text = Program.sSoft +" - " + Program.TRADUCTION_EVALUATION;
+				this.Text = Program.sSoft +" - " + Program.TRADUCTION_EVALUATION + " " + temp;
 			}
 		}
 		#endregion

@@ -19,12 +19,6 @@ using System.IO;
 using System.Text.RegularExpressions;
 using System.Net.NetworkInformation;
 
-using madmin;
-using AGauge;
-using EASendMail;
-using ScreenScraper;
-using WinFormHtmlEditor;
-using BetterControlsExpress;
 
 namespace mileto
 {

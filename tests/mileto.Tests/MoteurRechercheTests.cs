@@ -1,0 +1,102 @@
+using System;
+using System.Collections.Specialized;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using ComponentOwl.BetterListView;
+using mileto;
+using Xunit;
+
+// The search engine core: requests, the engines against the internet stand-in, captured records, file mode, Stop.
+public class MoteurRechercheTests
+{
+    static StringCollection Liste(params string[] s) { StringCollection c = new StringCollection(); c.AddRange(s); return c; }
+
+    static void Attendre(Func<bool> fait, int secondes)
+    {
+        DateTime fin = DateTime.Now.AddSeconds(secondes);
+        while (!fait() && DateTime.Now < fin) { Application.DoEvents(); Thread.Sleep(20); }
+    }
+
+    [Fact]
+    public void Search_Padaria_GivesRatedRowWithCepFromTheStandIn()
+    {
+        FormMain f = Program.FormMain = new FormMain();
+        Assert.NotEqual(IntPtr.Zero, f.Handle);
+        Program.ConfigurationRecherche = new ConfigurationRecherche { PaysExtension = "br" };
+        Program.ConfigurationRecherche.sThemeRecherche.Add("padaria");
+        string dossier = AppContext.BaseDirectory;
+        while (!File.Exists(Path.Combine(dossier, "src", "Data", "bresil.sql"))) { dossier = Path.GetDirectoryName(dossier.TrimEnd(Path.DirectorySeparatorChar)); }
+        ((DataManager.DBmanager)typeof(FormMain).GetField("Database", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f)).DBconnect(Path.Combine(dossier, "src", "Data", "bresil.sql"));
+
+        MoteurRecherche m = new MoteurRecherche(Program.ConfigurationRecherche.sThemeRecherche, "br", new StringCollection(), false);
+        Attendre(() => f.BetterListViewItemCollection.Count > 0, 60);
+        m.Stop(true);
+        Attendre(() => m.StopRecherche, 35);
+
+        BetterListViewItem row = f.BetterListViewItemCollection.First();
+        Assert.Contains("padaria", row.Text);
+        Assert.Equal("H", row.SubItems[9].Text);
+        Assert.Matches(@"^\d{5}-\d{3}$", row.SubItems[3].Text);
+        Assert.True(m.StopRecherche);
+    }
+
+    [Fact]
+    public void Requests_EachKeywordWithEachZoneForBothEngines()
+    {
+        MoteurRecherche m = new MoteurRecherche(Liste("padaria", "Confeitaria"), "br", Liste("sao paulo", "campinas"), true);
+        string[] attendu = { "padaria sao paulo", "padaria campinas", "confeitaria sao paulo", "confeitaria campinas" };
+        Assert.Equal(attendu, m.Liste_Bing_Requette_Moteur.Cast<string>());
+        Assert.Equal(attendu, m.Liste_Yahoo_Requette_Moteur.Cast<string>());
+        Assert.Equal(8, m.TotalRequetteMoteur);
+        Assert.Equal("MDZU", m.Code_URL("https://www.padariabela.com.br/lojas/sao-paulo.html"));
+        Assert.Equal(new[] { "padaria" }, new MoteurRecherche(Liste("padaria"), "br", new StringCollection(), true).Liste_Bing_Requette_Moteur.Cast<string>());
+    }
+
+    [Fact]
+    public void CaptureMail_QueuesTheNineFieldRecordAndFreesTheWorker()
+    {
+        Program.FormMain = null;
+        MoteurRecherche m = new MoteurRecherche(Liste("padaria"), "br", Liste("sao paulo"), true);
+        string page = "<html><head><title>padaria x</title></head><body><p>padaria artesanal</p>"
+            + "<p>rua augusta, 1520 - consolacao - sao paulo - sp - cep 01304-001</p>"
+            + "<p>tel.: (11) 3256-4410 / (11) 98765-4321 - <a href=\"mailto:contato@padariax.com.br\">contato@padariax.com.br</a></p></body></html>";
+        m.RechercheBuzy[22] = true;
+        m.CaptureMail(22, page, "TITRE_M|M|MD|HEADER_MZ|4|https://www.padariax.com.br/|sao paulo", "BING");
+        Assert.False(m.RechercheBuzy[22]);
+        Assert.Equal(new[] { "contato@padariax.com.br¤MZ|TITRE_M|M|MD|HEADER_MZ|4|https://www.padariax.com.br/|sao paulo|01304-001#(11) 98765-4321#(11) 3256-4410#sao paulo#SP¤BING¤1" },
+            m.EMAIL_ATTENTE_AFFICHAGE.Cast<string>());
+    }
+
+    [Fact]
+    public void CaptureMail_Fichier_AddsOneRatedRowPerNewAddress()
+    {
+        Program.FormMain = null;
+        BetterListView lv = new BetterListView();
+        BetterListViewGroup haute = new BetterListViewGroup { Name = "BetterListViewGroupHight" };
+        lv.Groups.Add(haute);
+        MoteurRecherche m = new MoteurRecherche(new StringCollection(), string.Empty, new StringCollection(), true);
+        m.CaptureMail_Fichier("Vendas@LojaBela.com.br - Rio de Janeiro - RJ - CEP 22040-002 - Tel. (21) 2548-3390\r\nmaria.souza@gmail.com\r\nvendas@lojabela.com.br", ref lv, "lista.txt");
+
+        Assert.Equal(new[] { "vendas@lojabela.com.br", "maria.souza@gmail.com" }, lv.Items.Select(i => i.Text));
+        Assert.Equal("RJ|-|22040-002|(21) 2548-3390|-|lista.txt|||H|100", string.Join("|", lv.Items[0].SubItems.Skip(1).Select(s => s.Text)));
+        Assert.Equal("-|-|-|-|-|lista.txt||FREE||H|100", string.Join("|", lv.Items[1].SubItems.Skip(1).Select(s => s.Text)));
+        Assert.Equal("lista.txt", lv.Items[1].SubItems[6].Tag);
+        Assert.Same(haute, lv.Items[1].Group);
+    }
+
+    [Fact]
+    public void Stop_SetsStopRechercheOnceWorkersHaveEnded()
+    {
+        MoteurRecherche m = new MoteurRecherche(Liste("padaria"), "br", new StringCollection(), true);
+        m.RechercheBuzy[3] = true;
+        m.Stop(true);
+        Thread.Sleep(300);
+        Assert.False(m.StopRecherche);
+        m.RechercheBuzy[3] = false;
+        Attendre(() => m.StopRecherche, 5);
+        Assert.True(m.StopRecherche);
+    }
+}
