@@ -8,4 +8,4 @@ bash stubs/internet/start.sh
 pgrep -f "stubs/smtp/smtp_server.py" > /dev/null || (python3 stubs/smtp/smtp_server.py 2525 stubs/smtp/mail > /tmp/mileto-smtp.log 2>&1 &)
 export http_proxy=http://127.0.0.1:3128 https_proxy=http://127.0.0.1:3128 MONO_IOMAP=all
 cd bin/Debug
-if [ -n "$DISPLAY" ]; then exec mono mileto.exe; else exec xvfb-run -a -s "-screen 0 1280x1024x24" mono mileto.exe; fi
+if [ -n "$DISPLAY" ]; then exec mono mileto.exe; else exec xvfb-run -a -s "-screen 0 1600x1200x24" mono mileto.exe; fi

@@ -27,13 +27,13 @@ namespace mileto
             MaximizeBox = false;
             MinimizeBox = false;
             ShowInTaskbar = false;
-            AutoSize = true;
-            AutoSizeMode = AutoSizeMode.GrowAndShrink;
             Padding = new Padding(12);
 
-            Label label = new Label { Text = message, AutoSize = true, MaximumSize = new Size(460, 0), Dock = DockStyle.Top, Padding = new Padding(0, 0, 0, 12) };
+            Label label = new Label { Text = message, Dock = DockStyle.Fill };
+            Size texte = TextRenderer.MeasureText(message, Font, new Size(460, 0), TextFormatFlags.WordBreak);
+            ClientSize = new Size(Math.Max(texte.Width, 300) + 24, texte.Height + 80);
             panelBoutons.FlowDirection = FlowDirection.RightToLeft;
-            panelBoutons.AutoSize = true;
+            panelBoutons.Height = 36;
             panelBoutons.Dock = DockStyle.Bottom;
 
             if (isQuestion)
@@ -56,7 +56,7 @@ namespace mileto
 
         private Button Bouton(string texte, bool valeur)
         {
-            Button bouton = new Button { Text = texte, AutoSize = true, DialogResult = DialogResult.OK };
+            Button bouton = new Button { Text = texte, Width = 90 };
             bouton.Click += delegate { result = valeur; Close(); };
             panelBoutons.Controls.Add(bouton);
             return bouton;

@@ -22,16 +22,19 @@ namespace mileto
         public static ConfigurationRecherche ConfigurationRecherche = new ConfigurationRecherche();
 
         public static string sSoft = "Mileto";
-        public static string sConfigFile = Path.Combine(Application.StartupPath, "mileto.ini");
-        public static string Bresil_Data = Path.Combine(Application.StartupPath, "Data", "bresil.sql");
-        public static string DEMO_LIMITE_EMAIL_FILE = Path.Combine(Application.StartupPath, "demo.ini");
+        // The program's folder (Application.StartupPath in the program itself; under a test host
+        // the folder this assembly was loaded from) holds its configuration, language files and database.
+        public static string Dossier = Path.GetDirectoryName(new Uri(typeof(Program).Assembly.CodeBase).LocalPath);
+        public static string sConfigFile = Path.Combine(Dossier, "mileto.ini");
+        public static string Bresil_Data = Path.Combine(Dossier, "Data", "bresil.sql");
+        public static string DEMO_LIMITE_EMAIL_FILE = Path.Combine(Dossier, "demo.ini");
 
         // Switches of the developers' diagnostics, all off in the shipped program.
         public static bool DEBUG = false;
         public static bool DEBUG_AFFICHE_INFO_MOTEUR = false;
         public static bool DEBUG_AFFICHE_DISTRIBUTION_CADENCE_EMAIL = false;
         public static bool DEBUG_TRACE_FILE = false;
-        public static string DEBUG_EXT_DIRECTORY = Path.Combine(Application.StartupPath, "debug") + Path.DirectorySeparatorChar;
+        public static string DEBUG_EXT_DIRECTORY = Path.Combine(Dossier, "debug") + Path.DirectorySeparatorChar;
         public static bool DEBUG_GESTION_MOTEUR_SAUF_YAHOO = false;
         public static bool DEBUG_GESTION_MOTEUR_SAUF_YAHOO_PANNE_URL = false;
         public static bool DEBUG_YAHOO_GESTION_BOT = false;
@@ -101,7 +104,7 @@ namespace mileto
             get
             {
                 string langue = new Org.Mentalis.Files.IniReader(sConfigFile).ReadString("Recherche", "Langue", "Portugues");
-                return Path.Combine(Path.Combine(Application.StartupPath, "Langue"), langue + ".ini");
+                return Path.Combine(Path.Combine(Dossier, "Langue"), langue + ".ini");
             }
         }
 
@@ -238,7 +241,7 @@ namespace mileto
         {
             try
             {
-                File.Delete(Path.Combine(Application.StartupPath, "deleteme.exe"));
+                File.Delete(Path.Combine(Dossier, "deleteme.exe"));
             }
             catch { }
         }

@@ -135,7 +135,7 @@ namespace mileto
                 if (TotalCompleteRecherchePrincipal >= 99) { TotalCompleteRecherchePrincipal = 100; }                
                 // The rounded value is padded to two decimals after a comma. For example, 75.5
                 // becomes "75,50" when the culture uses a comma, and 75 becomes "75,00".
-                string temporaire = Convert.ToString(Math.Round(TotalCompleteRecherchePrincipal, 2));
+                string temporaire = Convert.ToString(Math.Round(TotalCompleteRecherchePrincipal, 2), new System.Globalization.CultureInfo("pt-BR"));
                 if (temporaire.Contains(","))
                 {
                     if (temporaire.Split(',')[1].Length == 1)
