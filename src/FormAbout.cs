@@ -8,7 +8,7 @@ namespace mileto
 {
     public class FormAbout : FormDialog
     {
-        public FormAbout() : base(Program.sSoft + "\r\n" + Program.Traduction("FormAbout", "l1") + " " + Application.ProductVersion + "\r\n\r\n"
+        public FormAbout() : base(Program.sSoft + "\r\n" + Program.Traduction("FormAbout", "l1") + " " + typeof(FormAbout).Assembly.GetName().Version + "\r\n\r\n"
             + (Program.DEMO_MODE ? Program.TraductionDirect("t0") : Program.Traduction("FormAbout", "l2") + " " + Program.GetUserLicence()), false)
         {
             Name = "FormAbout";

@@ -36,6 +36,7 @@ namespace mileto
                     string adresse = textBoxAdresse.Text.Trim();
                     if (adresse != "" && !listBoxBlacklist.Items.Contains(adresse)) listBoxBlacklist.Items.Add(adresse);
                     textBoxAdresse.Clear();
+                    textBoxAdresse.Focus();
                     Enregistrer();
                 };
                 Bouton(panel, "l7").Click += delegate

@@ -78,6 +78,8 @@ namespace mileto
             if (reponse.Contains("arli") && reponse.Contains("ormL")) return true;
 
             for (int i = 0; i < 3; i++) ini.Write(cles[i], avant[i]);
+            // The last answer was for the typed values: a licensed session checks its own again.
+            if (!Program.DEMO_MODE) Program.CheckLicenseOnLine(Program.RemoteUrl1);
             Program.User_Licence = avant[0];
             Program.Email_Licence = avant[1];
             Program.Num_Licence = avant[2];

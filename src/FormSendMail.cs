@@ -31,7 +31,6 @@ namespace mileto
             Height = 520;
             // Addresses taken from the checked rows are shown, not edited.
             textBoxDestinataires.ReadOnly = !creation;
-            ActiveControl = creation ? textBoxDestinataires : textBoxSujet;
 
             TableLayoutPanel table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 1, Padding = new Padding(8) };
             table.RowStyles.Add(new RowStyle(SizeType.AutoSize));

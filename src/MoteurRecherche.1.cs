@@ -151,7 +151,7 @@ namespace mileto
             Minuterie(Timer_Distribution, 700, Distribution_Emails);
             Minuterie(TimerInfoMoteur, 1000, Affiche_InfoMoteur);
             Minuterie(TimerEmailPotentiel, 1000, Ajout_Email_Potentiel);
-            if (fichier) { Email_Potentiel_Autorisation = false; return; }
+            if (fichier) { return; }
 
             TimeDebutRecherche = DateTime.Now;
             foreach (System.Windows.Forms.Timer t in Minuteries()) { t.Start(); }
