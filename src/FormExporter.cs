@@ -28,13 +28,14 @@ namespace mileto
             AutoSizeMode = AutoSizeMode.GrowAndShrink;
 
             // Each group of radio buttons needs its own container.
-            FlowLayoutPanel panelFormat = Groupe("l2");
+            FlowLayoutPanel panel = new FlowLayoutPanel { AutoSize = true, Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, WrapContents = false, Padding = new Padding(10) };
+            FlowLayoutPanel panelFormat = Groupe(panel, "l2");
             for (int i = 0; i < formats.Length; i++)
             {
                 formats[i] = new RadioButton { AutoSize = true, Text = Program.Traduction(Name, "l" + (i + 3)), Checked = i == 0 };
                 panelFormat.Controls.Add(formats[i]);
             }
-            FlowLayoutPanel panelLignes = Groupe("l7");
+            FlowLayoutPanel panelLignes = Groupe(panel, "l7");
             radioTout.Text = Program.Traduction(Name, "l8") + " (" + total + ")";
             radioSelection.Text = Program.Traduction(Name, "l9") + " (" + selected + ")";
             radioSelection.Enabled = selected > 0;
@@ -49,16 +50,16 @@ namespace mileto
             boutons.Controls.Add(ok);
             AcceptButton = ok;
             CancelButton = annuler;
-            Controls.Add(panelLignes);
-            Controls.Add(panelFormat);
+            Controls.Add(panel);
             Controls.Add(boutons);
         }
 
-        private FlowLayoutPanel Groupe(string cle)
+        private FlowLayoutPanel Groupe(FlowLayoutPanel parent, string cle)
         {
-            FlowLayoutPanel panel = new FlowLayoutPanel { AutoSize = true, Dock = DockStyle.Top, FlowDirection = FlowDirection.TopDown, Padding = new Padding(10, 10, 10, 0) };
-            panel.Controls.Add(new Label { Text = Program.Traduction(Name, cle), AutoSize = true });
-            return panel;
+            FlowLayoutPanel groupe = new FlowLayoutPanel { AutoSize = true, FlowDirection = FlowDirection.TopDown, WrapContents = false };
+            groupe.Controls.Add(new Label { Text = Program.Traduction(Name, cle), AutoSize = true });
+            parent.Controls.Add(groupe);
+            return groupe;
         }
 
         internal void Valider()

@@ -32,8 +32,10 @@ public class StartTests
         Assert.False(f.buttonStop.Enabled);           // the demo search starts by itself
         Assert.Empty(Program.CheckLicense2());
 
+        Program.ScreenSpashOpen = false;              // the demo search must not start in later tests
         Program.bApplicationExit = true;              // as the demo countdown closes it
         f.Close();
+        f.Dispose();
         Program.bApplicationExit = false;
         Assert.Contains("Windows_MainForm", File.ReadAllText(Program.sConfigFile));
     }
