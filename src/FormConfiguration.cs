@@ -9,7 +9,7 @@ using System.Windows.Forms;
 
 namespace mileto
 {
-    public class FormConfiguration : Form
+    public class FormConfiguration : FormSaisie
     {
         private readonly ExtensionPays extensionPays = new ExtensionPays();
         internal readonly ComboBox comboPays = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Sorted = true, Width = 320 };
@@ -19,19 +19,10 @@ namespace mileto
         internal readonly CheckBox checkBigData = new CheckBox { AutoSize = true };
         internal readonly CheckBox checkPersonne = new CheckBox { AutoSize = true };
 
-        public FormConfiguration()
+        public FormConfiguration() : base("FormConfiguration", 8)
         {
-            Name = "FormConfiguration";
-            Text = Program.Traduction(Name, "l1");
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MaximizeBox = MinimizeBox = ShowInTaskbar = false;
-            AutoSize = true;
-            AutoSizeMode = AutoSizeMode.GrowAndShrink;
-
-            FlowLayoutPanel panel = new FlowLayoutPanel { AutoSize = true, Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, Padding = new Padding(10) };
-            panel.Controls.Add(new Label { Text = Program.Traduction(Name, "l2"), AutoSize = true });
-            panel.Controls.Add(comboPays);
+            ok.DialogResult = DialogResult.OK;
+            Champ("l2", comboPays);
             CheckBox[] cases = { checkGeo, checkSansTheme, checkFreeMail, checkBigData, checkPersonne };
             for (int i = 0; i < cases.Length; i++)
             {
@@ -42,23 +33,12 @@ namespace mileto
             comboPays.SelectedIndexChanged += delegate { checkGeo.Enabled = extensionPays.Extension((string)comboPays.SelectedItem) == "br"; };
             comboPays.Items.AddRange(extensionPays.Pays());
             comboPays.SelectedItem = "Brazil";
-
-            FlowLayoutPanel boutons = new FlowLayoutPanel { AutoSize = true, Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft };
-            Button annuler = new Button { Text = Program.Traduction(Name, "l9"), AutoSize = true, DialogResult = DialogResult.Cancel };
-            Button ok = new Button { Text = Program.Traduction(Name, "l8"), AutoSize = true, DialogResult = DialogResult.OK };
-            ok.Click += delegate { Valider(); };
-            boutons.Controls.Add(annuler);
-            boutons.Controls.Add(ok);
-            AcceptButton = ok;
-            CancelButton = annuler;
-            Controls.Add(panel);
-            Controls.Add(boutons);
         }
 
         /// <summary>
         /// Writes the choices into Program.ConfigurationRecherche and confirms them.
         /// </summary>
-        internal void Valider()
+        internal override bool Valider()
         {
             ConfigurationRecherche c = Program.ConfigurationRecherche;
             c.sPaysRecherche = (string)comboPays.SelectedItem;
@@ -68,7 +48,7 @@ namespace mileto
             c.FreeMail = checkFreeMail.Checked;
             c.BigData = checkBigData.Checked;
             c.Personne = checkPersonne.Checked;
-            c.bConfigurationValider = true;
+            return c.bConfigurationValider = true;
         }
     }
 }

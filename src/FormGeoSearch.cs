@@ -14,51 +14,24 @@ using System.Windows.Forms;
 
 namespace mileto
 {
-    public class FormGeoSearch : Form
+    public class FormGeoSearch : FormSaisie
     {
         internal readonly ComboBox comboEtat = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 320 };
         internal readonly CheckBox checkEtatEntier = new CheckBox { AutoSize = true };
         internal readonly CheckedListBox listeVilles = new CheckedListBox { Width = 320, Height = 280, CheckOnClick = true };
 
-        public FormGeoSearch()
+        public FormGeoSearch() : base("FormGeoSearch", 5)
         {
-            Name = "FormGeoSearch";
-            Text = Program.Traduction(Name, "l1");
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MaximizeBox = MinimizeBox = ShowInTaskbar = false;
-            AutoSize = true;
-            AutoSizeMode = AutoSizeMode.GrowAndShrink;
             Program.ConfigurationRecherche.bConfigurationValider = false;
-
-            FlowLayoutPanel panel = new FlowLayoutPanel { AutoSize = true, Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, Padding = new Padding(10) };
-            panel.Controls.Add(new Label { Text = Program.Traduction(Name, "l2"), AutoSize = true });
-            panel.Controls.Add(comboEtat);
             checkEtatEntier.Text = Program.Traduction(Name, "l3");
-            panel.Controls.Add(checkEtatEntier);
-            panel.Controls.Add(new Label { Text = Program.Traduction(Name, "l4"), AutoSize = true });
-            panel.Controls.Add(listeVilles);
+            Champ("l2", comboEtat, checkEtatEntier);
+            Champ("l4", listeVilles);
             checkEtatEntier.CheckedChanged += delegate { listeVilles.Enabled = !checkEtatEntier.Checked; };
             comboEtat.SelectedIndexChanged += delegate { ChargeVilles(); };
             foreach (string etat in Program.ConfigurationRecherche.sListe_Etat_Texte)
             {
                 comboEtat.Items.Add(etat.Replace("|", " - "));
             }
-
-            FlowLayoutPanel boutons = new FlowLayoutPanel { AutoSize = true, Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft };
-            Button annuler = new Button { Text = Program.Traduction(Name, "l6"), AutoSize = true, DialogResult = DialogResult.Cancel };
-            Button ok = new Button { Text = Program.Traduction(Name, "l5"), AutoSize = true };
-            ok.Click += delegate
-            {
-                if (Valider()) { DialogResult = DialogResult.OK; }
-                else { new FormDialog(Program.Traduction(Name, "l7"), false).ShowDialog(); }
-            };
-            boutons.Controls.Add(annuler);
-            boutons.Controls.Add(ok);
-            AcceptButton = ok;
-            CancelButton = annuler;
-            Controls.Add(panel);
-            Controls.Add(boutons);
         }
 
         /// <summary>
@@ -91,7 +64,7 @@ namespace mileto
         /// Writes the state and its zones into Program.ConfigurationRecherche; false when no state
         /// or no city is chosen.
         /// </summary>
-        internal bool Valider()
+        internal override bool Valider()
         {
             ConfigurationRecherche c = Program.ConfigurationRecherche;
             c.sZoneRechercheGeographique.Clear();

@@ -9,35 +9,32 @@ using Org.Mentalis.Files;
 
 namespace mileto
 {
-    public class FormLanguage : Form
+    public class FormLanguage : FormSaisie
     {
-        public FormLanguage(bool nePlusDemander)
-        {
-            Name = "FormLanguage";
-            Text = Program.Traduction(Name, "l1");
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MaximizeBox = MinimizeBox = ShowInTaskbar = false;
-            AutoSize = true;
-            AutoSizeMode = AutoSizeMode.GrowAndShrink;
+        private readonly ComboBox comboBoxLangue = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 240 };
+        private readonly CheckBox checkBoxNePlusDemander = new CheckBox { AutoSize = true };
 
-            ComboBox comboBoxLangue = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 240 };
+        public FormLanguage(bool nePlusDemander) : base("FormLanguage", 0)
+        {
             foreach (string fichier in Directory.GetFiles(Path.GetDirectoryName(Program.FichierLangue), "*.ini"))
                 comboBoxLangue.Items.Add(Path.GetFileNameWithoutExtension(fichier));
             comboBoxLangue.SelectedItem = Path.GetFileNameWithoutExtension(Program.FichierLangue);
-            CheckBox checkBoxNePlusDemander = new CheckBox { Text = Program.Traduction(Name, "l2"), AutoSize = true, Checked = nePlusDemander };
-            Button ok = new Button { Text = "OK", AutoSize = true, DialogResult = DialogResult.OK };
-            ok.Click += delegate
-            {
-                IniReader ini = new IniReader(Program.sConfigFile);
-                ini.Section = "Recherche";
-                if (comboBoxLangue.SelectedItem != null) ini.Write("Langue", (string)comboBoxLangue.SelectedItem);
-                ini.Write("DoNotAskLanguageChecked", checkBoxNePlusDemander.Checked ? "Yes" : "No");
-            };
-            FlowLayoutPanel panel = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, AutoSize = true, Padding = new Padding(10) };
+            checkBoxNePlusDemander.Text = Program.Traduction(Name, "l2");
+            checkBoxNePlusDemander.Checked = nePlusDemander;
+            ok.Text = "OK";
+            ok.DialogResult = DialogResult.OK;
+            panel.Dock = DockStyle.None;
             panel.Controls.AddRange(new Control[] { comboBoxLangue, checkBoxNePlusDemander, ok });
             AcceptButton = ok;
-            Controls.Add(panel);
+        }
+
+        internal override bool Valider()
+        {
+            IniReader ini = new IniReader(Program.sConfigFile);
+            ini.Section = "Recherche";
+            if (comboBoxLangue.SelectedItem != null) ini.Write("Langue", (string)comboBoxLangue.SelectedItem);
+            ini.Write("DoNotAskLanguageChecked", checkBoxNePlusDemander.Checked ? "Yes" : "No");
+            return true;
         }
     }
 }

@@ -9,53 +9,30 @@ using Org.Mentalis.Files;
 
 namespace mileto
 {
-    public class FormLicence : Form
+    public class FormLicence : FormSaisie
     {
         private static readonly string[] cles = { "User", "Email", "Serial" };
         private readonly TextBox[] textBoxes = new TextBox[3];
 
-        public FormLicence()
+        public FormLicence() : base("FormLicence", 5)
         {
-            Name = "FormLicence";
-            Text = Program.Traduction(Name, "l1");
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MaximizeBox = MinimizeBox = ShowInTaskbar = false;
-            AutoSize = true;
-            AutoSizeMode = AutoSizeMode.GrowAndShrink;
+            for (int i = 0; i < 3; i++) Ligne("l" + (i + 2), textBoxes[i] = new TextBox { Width = 260 });
+        }
 
-            TableLayoutPanel table = new TableLayoutPanel { ColumnCount = 2, AutoSize = true, Dock = DockStyle.Fill, Padding = new Padding(10) };
-            for (int i = 0; i < 3; i++)
+        protected override void Ok_Click()
+        {
+            Cursor = Cursors.WaitCursor;
+            bool valide = Verifier(textBoxes[0].Text.Trim(), textBoxes[1].Text.Trim(), textBoxes[2].Text.Trim());
+            Cursor = Cursors.Default;
+            if (!valide)
             {
-                textBoxes[i] = new TextBox { Width = 260 };
-                table.Controls.Add(new Label { Text = Program.Traduction(Name, "l" + (i + 2)), AutoSize = true, Anchor = AnchorStyles.Left });
-                table.Controls.Add(textBoxes[i]);
+                new FormDialog(Program.Traduction(Name, "l7"), false).ShowDialog();
+                return;
             }
-
-            FlowLayoutPanel panel = new FlowLayoutPanel { AutoSize = true, Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft };
-            Button annuler = new Button { Text = Program.Traduction(Name, "l6"), AutoSize = true, DialogResult = DialogResult.Cancel };
-            Button valider = new Button { Text = Program.Traduction(Name, "l5"), AutoSize = true };
-            valider.Click += delegate
-            {
-                Cursor = Cursors.WaitCursor;
-                bool valide = Verifier(textBoxes[0].Text.Trim(), textBoxes[1].Text.Trim(), textBoxes[2].Text.Trim());
-                Cursor = Cursors.Default;
-                if (!valide)
-                {
-                    new FormDialog(Program.Traduction(Name, "l7"), false).ShowDialog();
-                    return;
-                }
-                FormDialog redemarrer = new FormDialog(Program.Traduction(Name, "l8"), true);
-                redemarrer.ShowDialog();
-                Program.bApplicationExit = redemarrer.result;
-                Close();
-            };
-            panel.Controls.Add(annuler);
-            panel.Controls.Add(valider);
-            AcceptButton = valider;
-            CancelButton = annuler;
-            Controls.Add(table);
-            Controls.Add(panel);
+            FormDialog redemarrer = new FormDialog(Program.Traduction(Name, "l8"), true);
+            redemarrer.ShowDialog();
+            Program.bApplicationExit = redemarrer.result;
+            Close();
         }
 
         /// <summary>

@@ -144,31 +144,16 @@ namespace mileto
     /// <summary>
     /// Input of addresses typed by the user, one per line.
     /// </summary>
-    public class FormAjoutEmail : Form
+    public class FormAjoutEmail : FormSaisie
     {
         internal readonly TextBox texteEmails = new TextBox { Width = 360, Height = 180, Multiline = true, ScrollBars = ScrollBars.Vertical };
 
-        public FormAjoutEmail()
+        public FormAjoutEmail() : base("FormAjoutEmail", 3)
         {
-            Name = "FormAjoutEmail";
-            Text = Program.Traduction(Name, "l1");
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MaximizeBox = MinimizeBox = ShowInTaskbar = false;
-            AutoSize = true;
-            AutoSizeMode = AutoSizeMode.GrowAndShrink;
-
-            FlowLayoutPanel panel = new FlowLayoutPanel { AutoSize = true, Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, Padding = new Padding(10) };
-            panel.Controls.Add(new Label { Text = Program.Traduction(Name, "l2"), AutoSize = true });
-            panel.Controls.Add(texteEmails);
-            FlowLayoutPanel boutons = new FlowLayoutPanel { AutoSize = true, Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft };
-            Button annuler = new Button { Text = Program.Traduction(Name, "l4"), AutoSize = true, DialogResult = DialogResult.Cancel };
-            Button ok = new Button { Text = Program.Traduction(Name, "l3"), AutoSize = true, DialogResult = DialogResult.OK };
-            boutons.Controls.Add(annuler);
-            boutons.Controls.Add(ok);
-            CancelButton = annuler;
-            Controls.Add(panel);
-            Controls.Add(boutons);
+            // Enter makes a new line in the address box.
+            AcceptButton = null;
+            ok.DialogResult = DialogResult.OK;
+            Champ("l2", texteEmails);
         }
     }
 }

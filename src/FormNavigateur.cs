@@ -9,37 +9,16 @@ using System.Windows.Forms;
 
 namespace mileto
 {
-    public class FormNavigateur : Form
+    public class FormNavigateur : FormSaisie
     {
         internal readonly TextBox texteAdresse = new TextBox { Width = 420, Text = "http://" };
 
-        public FormNavigateur()
+        public FormNavigateur() : base("FormNavigateur", 3)
         {
-            Name = "FormNavigateur";
-            Text = Program.Traduction(Name, "l1");
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MaximizeBox = MinimizeBox = ShowInTaskbar = false;
-            AutoSize = true;
-            AutoSizeMode = AutoSizeMode.GrowAndShrink;
-
-            FlowLayoutPanel panel = new FlowLayoutPanel { AutoSize = true, Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, Padding = new Padding(10) };
-            panel.Controls.Add(new Label { Text = Program.Traduction(Name, "l2"), AutoSize = true });
-            panel.Controls.Add(texteAdresse);
-
-            FlowLayoutPanel boutons = new FlowLayoutPanel { AutoSize = true, Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft };
-            Button annuler = new Button { Text = Program.Traduction(Name, "l4"), AutoSize = true, DialogResult = DialogResult.Cancel };
-            Button ok = new Button { Text = Program.Traduction(Name, "l3"), AutoSize = true };
-            ok.Click += delegate { Capture(); };
-            boutons.Controls.Add(annuler);
-            boutons.Controls.Add(ok);
-            AcceptButton = ok;
-            CancelButton = annuler;
-            Controls.Add(panel);
-            Controls.Add(boutons);
+            Champ("l2", texteAdresse);
         }
 
-        private void Capture()
+        protected override void Ok_Click()
         {
             string adresse = texteAdresse.Text.Trim();
             if (!adresse.Contains("://"))

@@ -11,52 +11,30 @@ using System.Windows.Forms;
 
 namespace mileto
 {
-    public class FormSuggest : Form
+    public class FormSuggest : FormSaisie
     {
         internal readonly CheckedListBox listeSuggestions = new CheckedListBox { Width = 320, Height = 260, CheckOnClick = true };
         internal readonly TextBox texteMotsCles = new TextBox { Width = 320, Height = 70, Multiline = true, ScrollBars = ScrollBars.Vertical };
 
-        public FormSuggest(string suggestions)
+        public FormSuggest(string suggestions) : base("FormSuggest", 4)
         {
-            Name = "FormSuggest";
-            Text = Program.Traduction(Name, "l1");
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MaximizeBox = MinimizeBox = ShowInTaskbar = false;
-            AutoSize = true;
-            AutoSizeMode = AutoSizeMode.GrowAndShrink;
+            // Enter makes a new line in the keyword box.
+            AcceptButton = null;
             Program.ConfigurationRecherche.bConfigurationValider = false;
 
             foreach (string ligne in suggestions.Split('\r', '\n'))
             {
                 if (ligne.Trim().Length > 0) { listeSuggestions.Items.Add(ligne.Trim()); }
             }
-            FlowLayoutPanel panel = new FlowLayoutPanel { AutoSize = true, Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, Padding = new Padding(10) };
-            panel.Controls.Add(new Label { Text = Program.Traduction(Name, "l2"), AutoSize = true });
-            panel.Controls.Add(listeSuggestions);
-            panel.Controls.Add(new Label { Text = Program.Traduction(Name, "l3"), AutoSize = true });
-            panel.Controls.Add(texteMotsCles);
-
-            FlowLayoutPanel boutons = new FlowLayoutPanel { AutoSize = true, Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft };
-            Button annuler = new Button { Text = Program.Traduction(Name, "l5"), AutoSize = true, DialogResult = DialogResult.Cancel };
-            Button ok = new Button { Text = Program.Traduction(Name, "l4"), AutoSize = true };
-            ok.Click += delegate
-            {
-                if (Valider()) { DialogResult = DialogResult.OK; }
-                else { new FormDialog(Program.Traduction(Name, "l6"), false).ShowDialog(); }
-            };
-            boutons.Controls.Add(annuler);
-            boutons.Controls.Add(ok);
-            CancelButton = annuler;
-            Controls.Add(panel);
-            Controls.Add(boutons);
+            Champ("l2", listeSuggestions);
+            Champ("l3", texteMotsCles);
         }
 
         /// <summary>
         /// Writes the ticked and typed keywords, formatted, into sThemeRecherche; false when none
         /// is left.
         /// </summary>
-        internal bool Valider()
+        internal override bool Valider()
         {
             ConfigurationRecherche c = Program.ConfigurationRecherche;
             c.sThemeRecherche.Clear();

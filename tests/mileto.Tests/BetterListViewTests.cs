@@ -1,9 +1,9 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using ComponentOwl.BetterListView;
 using mileto;
 using Xunit;
+using static Outils;
 
 // How the main window moves queued search rows into the result list.
 public class BetterListViewTests
@@ -11,11 +11,7 @@ public class BetterListViewTests
     [Fact]
     public void TimerEmailList_FilesQueuedRowsByGradeAndDropsRepeatedAddress()
     {
-        Program.DEMO_MODE = false;
-        FormMain f = Program.FormMain = new FormMain();
-        typeof(FormMain).GetMethod("GestionPays", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(f, null);
-        foreach (BetterListViewGroup g in new[] { f.BetterListViewGroupHight, f.BetterListViewGroupMedium, f.BetterListViewGroupMaybe, f.BetterListViewGroupSpam })
-            f.LISTVIEW_EMAIL.Groups.Add(g);
+        FormMain f = Fenetre(false);
         foreach (string l in new[] { "a@x.br H", "b@x.br M", "c@x.br P", "b@x.br M" })
         {
             BetterListViewItem item = new BetterListViewItem { Text = l.Split(' ')[0] };
@@ -25,7 +21,7 @@ public class BetterListViewTests
         }
         f.StopMoteurRecherche = false;
 
-        typeof(FormMain).GetMethod("timerEmailList_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
+        Appel(f, "timerEmailList_Tick", null, EventArgs.Empty);
 
         Assert.Equal(new[] { "c@x.br", "b@x.br", "a@x.br" }, f.LISTVIEW_EMAIL.Items.Select(i => i.Text));
         Assert.Equal(new[] { 1, 1, 1, 0 }, f.LISTVIEW_EMAIL.Groups.Select(g => g.Items.Count));

@@ -1,17 +1,13 @@
-using System;
-using System.IO;
 using DataManager;
 using Xunit;
 
 public class DataTests
 {
-    // The shipped postal database, found by walking up from the test folder to the repository.
+    // The shipped postal database.
     private static DBmanager Base()
     {
-        string dossier = AppContext.BaseDirectory;
-        while (!File.Exists(Path.Combine(dossier, "src", "Data", "bresil.sql"))) { dossier = Path.GetDirectoryName(dossier.TrimEnd(Path.DirectorySeparatorChar)); }
         DBmanager db = new DBmanager();
-        db.DBconnect(Path.Combine(dossier, "src", "Data", "bresil.sql"));
+        db.DBconnect(Outils.Depot("src", "Data", "bresil.sql"));
         return db;
     }
 

@@ -1,7 +1,5 @@
 using System;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using mileto;
 using Xunit;
 
@@ -12,10 +10,7 @@ public class LicenceTests
     [Fact]
     public void Verifier_RefusedLicenceRestoresPreviousValues()
     {
-        TcpListener libre = new TcpListener(IPAddress.Loopback, 0);
-        libre.Start();
-        int port = ((IPEndPoint)libre.LocalEndpoint).Port;
-        libre.Stop();
+        int port = Outils.PortLibre();
         string ancienConfig = Program.sConfigFile, ancienneUrl = Program.RemoteUrl1;
         try
         {

@@ -2,11 +2,10 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Net.Sockets;
-using System.Threading;
 using mileto;
 using Xunit;
+using static Outils;
 
 public class MailingTests
 {
@@ -18,21 +17,15 @@ public class MailingTests
         string dossier = Path.Combine(Path.GetTempPath(), "mailing" + Guid.NewGuid().ToString("N"));
         string boite = Path.Combine(dossier, "mail");
         Directory.CreateDirectory(boite);
-        TcpListener libre = new TcpListener(IPAddress.Loopback, 0);
-        libre.Start();
-        int port = ((IPEndPoint)libre.LocalEndpoint).Port;
-        libre.Stop();
-
-        string racine = AppDomain.CurrentDomain.BaseDirectory;
-        while (!File.Exists(Path.Combine(racine, "stubs", "smtp", "smtp_server.py"))) racine = Path.GetDirectoryName(racine.TrimEnd(Path.DirectorySeparatorChar));
-        Process serveur = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(racine, "stubs", "smtp", "smtp_server.py") + "\" " + port + " \"" + boite + "\"") { UseShellExecute = false });
+        int port = PortLibre();
+        Process serveur = Process.Start(new ProcessStartInfo("python3", "\"" + Depot("stubs", "smtp", "smtp_server.py") + "\" " + port + " \"" + boite + "\"") { UseShellExecute = false });
         string ancien = Program.sConfigFile;
         try
         {
             Program.sConfigFile = Path.Combine(dossier, "mileto.ini");
             File.WriteAllText(Program.sConfigFile, "[SMTP]\r\nServeur=127.0.0.1\r\nPort=" + port + "\r\nNom=Loja\r\nEmail=loja@exemplo.com.br\r\n");
             File.WriteAllText(FormArchive.Fichier(true), "Bloqueado@Exemplo.com.br\r\n");
-            for (int i = 0; i < 100 && !Ouvert(port); i++) Thread.Sleep(100);
+            Attendre(() => Ouvert(port), 10);
 
             int envoyes = FormSendMail.Envoyer(new[] { "ana@exemplo.com.br", "bloqueado@exemplo.com.br", "rui@exemplo.com.br" }, "Oferta", "Olá");
 

@@ -1,24 +1,16 @@
 using System;
 using System.Collections.Specialized;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
-using System.Windows.Forms;
 using ComponentOwl.BetterListView;
 using mileto;
 using Xunit;
+using static Outils;
 
 // The search engine core: requests, the engines against the internet stand-in, captured records, file mode, Stop.
 public class MoteurRechercheTests
 {
     static StringCollection Liste(params string[] s) { StringCollection c = new StringCollection(); c.AddRange(s); return c; }
-
-    static void Attendre(Func<bool> fait, int secondes)
-    {
-        DateTime fin = DateTime.Now.AddSeconds(secondes);
-        while (!fait() && DateTime.Now < fin) { Application.DoEvents(); Thread.Sleep(20); }
-    }
 
     [Fact]
     public void Search_Padaria_GivesRatedRowWithCepFromTheStandIn()
@@ -27,9 +19,7 @@ public class MoteurRechercheTests
         Assert.NotEqual(IntPtr.Zero, f.Handle);
         Program.ConfigurationRecherche = new ConfigurationRecherche { PaysExtension = "br" };
         Program.ConfigurationRecherche.sThemeRecherche.Add("padaria");
-        string dossier = AppContext.BaseDirectory;
-        while (!File.Exists(Path.Combine(dossier, "src", "Data", "bresil.sql"))) { dossier = Path.GetDirectoryName(dossier.TrimEnd(Path.DirectorySeparatorChar)); }
-        ((DataManager.DBmanager)typeof(FormMain).GetField("Database", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f)).DBconnect(Path.Combine(dossier, "src", "Data", "bresil.sql"));
+        ((DataManager.DBmanager)Champ(f, "Database")).DBconnect(Depot("src", "Data", "bresil.sql"));
 
         MoteurRecherche m = new MoteurRecherche(Program.ConfigurationRecherche.sThemeRecherche, "br", new StringCollection(), false);
         Attendre(() => f.BetterListViewItemCollection.Count > 0, 60);

@@ -1,31 +1,19 @@
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using ComponentOwl.BetterListView;
 using mileto;
 using Xunit;
+using static Outils;
 
 // The result list of the main window: export, reload, duplicates and the context menu.
 public class ResultsTests
 {
-    const BindingFlags Prive = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-
-    static object Appel(object o, string nom, params object[] args) => o.GetType().GetMethod(nom, Prive).Invoke(o, args);
-    static object Champ(object o, string nom) => o.GetType().GetField(nom, Prive).GetValue(o);
-
-    // The main window as FormMain_Load leaves it (without the splash), with rows "address grade site".
+    // The main window in demo mode with rows "address grade site".
     static FormMain Fenetre(params string[] lignes)
     {
-        Program.DEMO_MODE = true;
-        FormMain f = Program.FormMain = new FormMain();
-        Appel(f, "GestionPays");
-        foreach (BetterListViewGroup g in new[] { f.BetterListViewGroupHight, f.BetterListViewGroupMedium, f.BetterListViewGroupMaybe })
-        {
-            g.Header += "(0)";
-            f.LISTVIEW_EMAIL.Groups.Add(g);
-        }
+        FormMain f = Outils.Fenetre(true);
         foreach (string[] p in lignes.Select(l => l.Split(' ')))
         {
             BetterListViewItem item = new BetterListViewItem { Text = p[0] };

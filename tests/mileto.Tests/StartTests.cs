@@ -1,8 +1,5 @@
-using System;
 using System.Diagnostics;
 using System.IO;
-using System.Threading;
-using System.Windows.Forms;
 using mileto;
 using Xunit;
 
@@ -19,11 +16,7 @@ public class StartTests
         // Load shows the splash for about three seconds, then Shown checks the licence.
         Stopwatch montre = Stopwatch.StartNew();
         f.Show();
-        while (!f.Text.StartsWith(Program.sSoft) && montre.Elapsed.TotalSeconds < 30)
-        {
-            Application.DoEvents();
-            Thread.Sleep(10);
-        }
+        Outils.Attendre(() => f.Text.StartsWith(Program.sSoft), 30);
         Assert.True(montre.Elapsed.TotalSeconds > 2);
         Assert.True(Program.DEMO_MODE);
         Assert.Equal(Program.sSoft, f.Text);
