@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -40,17 +42,42 @@ static class Outils
         while (!fait() && DateTime.Now < fin) { Application.DoEvents(); Thread.Sleep(20); }
     }
 
-    // The main window as FormMain_Load leaves it (without the splash), its group headers counted.
+    // The main window as FormMain_Load leaves it (without the splash), groups named, headers counted.
     internal static FormMain Fenetre(bool demo)
     {
         Program.DEMO_MODE = demo;
         FormMain f = Program.FormMain = new FormMain();
         Appel(f, "GestionPays");
-        foreach (BetterListViewGroup g in new[] { f.BetterListViewGroupHight, f.BetterListViewGroupMedium, f.BetterListViewGroupMaybe, f.BetterListViewGroupSpam })
+        foreach (string nom in new[] { "BetterListViewGroupHight", "BetterListViewGroupMedium", "BetterListViewGroupMaybe", " BetterListViewGroupSpam" })
         {
+            BetterListViewGroup g = (BetterListViewGroup)Champ(f, nom.Trim());
+            g.Name = nom;
             g.Header += "(0)";
             f.LISTVIEW_EMAIL.Groups.Add(g);
         }
         return f;
+    }
+
+    // Runs action while a timer answers each modal dialog it opens: a FormDialog gets OK/Yes and
+    // its message is returned; another dialog goes to repondre, by default its OK button.
+    internal static List<string> Dialogues(Action action, Action<Form> repondre = null)
+    {
+        List<string> messages = new List<string>();
+        HashSet<Form> vus = new HashSet<Form>();
+        using (System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 100 })
+        {
+            t.Tick += delegate
+            {
+                foreach (Form d in Application.OpenForms.Cast<Form>().Where(d => d.Modal && d.Visible && vus.Add(d)).ToList())
+                {
+                    if (d is FormDialog) messages.Add(d.Controls.OfType<Label>().First().Text);
+                    // Answered later: a nested dialog must not block the tick.
+                    d.BeginInvoke(new Action(() => { if (d is FormDialog || repondre == null) d.AcceptButton.PerformClick(); else repondre(d); }));
+                }
+            };
+            t.Start();
+            action();
+        }
+        return messages;
     }
 }
