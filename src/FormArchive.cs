@@ -20,7 +20,7 @@ namespace mileto
         {
             Name = "FormArchive";
             Text = Program.Traduction(Name, blacklist ? "l2" : "l1");
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
             ShowInTaskbar = false;
             Width = 640;
             Height = 420;

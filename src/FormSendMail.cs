@@ -25,7 +25,7 @@ namespace mileto
         {
             Name = "FormSendMail";
             Text = Program.Traduction(Name, "l1");
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
             ShowInTaskbar = false;
             Width = 600;
             Height = 520;
