@@ -2,8 +2,6 @@
  * The about box: the program's name and version, and whether it runs as the demonstration or
  * licensed to the registered user.
  */
-using System.Windows.Forms;
-
 namespace mileto
 {
     public class FormAbout : FormDialog

@@ -294,6 +294,14 @@ namespace mileto
         {
             LISTVIEW_EMAIL.BeginUpdate();
 
+            // Each deleted row lowers the counters of its grade, as SupprimeDoublon does.
+            foreach (BetterListViewItem Item in LISTVIEW_EMAIL.SelectedItems)
+            {
+                if (Item.SubItems[9].Text == "H") { Info_Pertinence_Haute--; Info_Email_Total--; }
+                if (Item.SubItems[9].Text == "M") { Info_Pertinence_Moyenne--; Info_Email_Total--; }
+                if (Item.SubItems[9].Text == "P") { Info_Pertinence_Probable--; Info_Email_Total--; }
+            }
+
             BetterListViewGroup NewGroup = new BetterListViewGroup();
             NewGroup.Items.AddRange(LISTVIEW_EMAIL.SelectedItems);
             NewGroup.Items.Clear();

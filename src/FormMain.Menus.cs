@@ -109,7 +109,7 @@ namespace mileto
 
         private void TeamViewerToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Program.OpenUrl(Program.Setting("SupportUrl", "https://www.mileto.com.br/suporte"));
+            Program.OpenUrl("https://www.mileto.com.br/suporte");
         }
 
         /// <summary>
@@ -128,6 +128,8 @@ namespace mileto
             buttonStop.Text = Program.TraductionDirect("t96");
             buttonStop.Enabled = false;
             AspireMailFichier(fichier);
+            // An appended list finds the high box already ticked, so its rows are filtered here.
+            Filtrage();
             File.Delete(fichier);
             StopMoteurRecherche = true;
             buttonStop.Enabled = true;

@@ -11,6 +11,7 @@ using System;
 using System.Collections.Specialized;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Security.Cryptography;
 using System.Threading;
 using System.Windows.Forms;
@@ -799,6 +800,11 @@ namespace mileto
 			
 			if(Program.TIMER_DEMONSTRATION_TICK >= System.Convert.ToInt32(Program.TIMER_DEMONSTRATION))
 			{
+				// Close is ignored while another modal form is open: that form is closed first
+				// and the next tick ends the demo.
+				Form modal = Program.FORMULAIRE_FIN_DEMONSTRATION_OUVERT ? null : Application.OpenForms.Cast<Form>().LastOrDefault(f => f != this && f.Modal);
+				if(modal != null) { modal.Close(); return; }
+
 				timerDemoFin.Stop();
 
 				// If the end-of-demo dialog is already open, the timer only stops. Otherwise the

@@ -3,7 +3,6 @@
  * on its own timer after about three seconds; timerExit closes it anyway after ten. Closing it
  * sets Program.ScreenSpashOpen, which lets Nouvelle_Recherche start.
  */
-using System;
 using System.Drawing;
 using System.Windows.Forms;
 

@@ -101,8 +101,8 @@ namespace mileto
         private System.Windows.Forms.Timer TimerInfoMoteur = new System.Windows.Forms.Timer();
         private System.Windows.Forms.Timer TimerEmailPotentiel = new System.Windows.Forms.Timer();
 
-        private readonly string BingUrl = Program.Setting("BingUrl", "https://www.bing.com/search?q=");
-        private readonly string YahooUrl = Program.Setting("YahooUrl", "https://search.yahoo.com/search?p=");
+        private readonly string BingUrl = "https://www.bing.com/search?q=";
+        private readonly string YahooUrl = "https://search.yahoo.com/search?p=";
         private readonly Dictionary<int, Action> Travailleurs;
         private bool AffichageInitialise = false;
         private readonly string Etats = string.Join("|", Program.ConfigurationRecherche.sListe_Etat_Texte.Cast<string>().Select(l => l.Split('|')[0].Trim().ToLower()).Where(u => u.Length == 2));

@@ -9,7 +9,6 @@ using System;
 using System.Collections.Specialized;
 using System.Diagnostics;
 using System.IO;
-using System.Net;
 using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
@@ -65,7 +64,7 @@ namespace mileto
         public static TimeSpan RechercheTimer = TimeSpan.Zero;
 
         // Licence
-        public static string RemoteUrl1 = Setting("RemoteUrl1", "https://licenca.mileto.com.br/verificar");
+        public static string RemoteUrl1 = "https://licenca.mileto.com.br/verificar";
         public static string Tracking_Licence = "";
         public static string User_Licence = "";
         public static string Email_Licence = "";
@@ -87,15 +86,6 @@ namespace mileto
         }
 
         #region Configuration et traduction
-        /// <summary>
-        /// Reads an address or other setting of the Web section of the configuration file; a
-        /// missing key gives the default.
-        /// </summary>
-        public static string Setting(string key, string defaultValue)
-        {
-            return new Org.Mentalis.Files.IniReader(sConfigFile).ReadString("Web", key, defaultValue);
-        }
-
         /// <summary>
         /// The language file chosen in the configuration (Recherche/Langue), Portuguese by default.
         /// </summary>
@@ -216,7 +206,7 @@ namespace mileto
 
         public static void OpenBuyPage()
         {
-            OpenUrl(Setting("BuyUrl", "https://www.mileto.com.br/comprar"));
+            OpenUrl("https://www.mileto.com.br/comprar");
         }
 
         /// <summary>

@@ -133,8 +133,8 @@ namespace mileto
                 // value of 99 or more is shown as 100.
                 if (Program.DEMO_MODE) { TotalCompleteRecherchePrincipal *= 0.3; }
                 if (TotalCompleteRecherchePrincipal >= 99) { TotalCompleteRecherchePrincipal = 100; }                
-                // The rounded value is padded to two decimals after a comma. For example, 75.5
-                // becomes "75,50" when the culture uses a comma, and 75 becomes "75,00".
+                // The rounded value is written in pt-BR, with a decimal comma, and padded to two
+                // decimals. For example, 75.5 becomes "75,50" and 75 becomes "75,00".
                 string temporaire = Convert.ToString(Math.Round(TotalCompleteRecherchePrincipal, 2), new System.Globalization.CultureInfo("pt-BR"));
                 if (temporaire.Contains(","))
                 {

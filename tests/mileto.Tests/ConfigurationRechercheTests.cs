@@ -1,4 +1,3 @@
-using System.IO;
 using mileto;
 using Xunit;
 
@@ -34,26 +33,5 @@ public class ConfigurationRechercheTests
         Assert.Equal("cafe bar sp", config.Formate_Mot_Cle("  Café&Bar/SP "));
         Assert.Equal(string.Empty, config.Formate_Mot_Cle("a&"));
         Assert.Equal("Sao Joao, Acao!", config.RemoveDiacritics("São João, Ação!"));
-    }
-
-    [Fact]
-    public void SavingTheWindowStateKeepsTheWebSettingsReadableInAnyCase()
-    {
-        string avant = Program.sConfigFile;
-        string ini = Path.GetTempFileName();
-        File.WriteAllText(ini, "[Web]\nSupport=http://suporte\n");
-        try
-        {
-            Program.sConfigFile = ini;
-            // As FormMain saves the window state.
-            new Org.Mentalis.Files.IniReader(ini) { Section = "Windows" }.Write("Windows_MainForm", "Maximized");
-            Assert.Equal("http://suporte", Program.Setting("SUPPORT", ""));
-            Assert.Equal("Maximized", new Org.Mentalis.Files.IniReader(ini).ReadString("windows", "windows_mainform", ""));
-        }
-        finally
-        {
-            Program.sConfigFile = avant;
-            File.Delete(ini);
-        }
     }
 }

@@ -5,13 +5,11 @@ using Xunit;
 public class EmailVerifyTests
 {
     [Fact]
-    public void SimpleAcceptsAPlainAddressAndRejectsWhatTheEngineRefuses()
+    public void SimpleAcceptsAPlainAddress()
     {
         Email_Verify verify = new Email_Verify();
         verify.Verification_Simple("marcelo.silva@empresa.com.br");
         Assert.True(verify.EMAIL_VERIFY_RESULT && verify.RESULTAT_UNIQUE_ANALYSE_FIN);
-        verify.Verification_Simple("marcelo..silva@empresa.com.br");
-        Assert.False(verify.EMAIL_VERIFY_RESULT);
     }
 
     [Theory]

@@ -120,6 +120,7 @@ public class ImportFiltreTests
             });
         }
         Assert.Equal(new[] { "ana@x.br", "bruno@y.br", "carla@z.br" }, Adresses(f));
+        Assert.Equal(Adresses(f), Cochees(f));   // added rows are filtered as a new list is
         Assert.Equal(Program.Traduction("FormAjoutEmail", "l5"), f.LISTVIEW_EMAIL.Items[2].SubItems[6].Text);
     }
 

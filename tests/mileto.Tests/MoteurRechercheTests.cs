@@ -13,7 +13,7 @@ public class MoteurRechercheTests
     static StringCollection Liste(params string[] s) { StringCollection c = new StringCollection(); c.AddRange(s); return c; }
 
     [Fact]
-    public void Search_Padaria_GivesRatedRowWithCepFromTheStandIn()
+    public void Search_Padaria_GivesRatedRowWithStateCityAndCep()
     {
         FormMain f = Program.FormMain = new FormMain();
         Assert.NotEqual(IntPtr.Zero, f.Handle);
@@ -22,14 +22,15 @@ public class MoteurRechercheTests
         ((DataManager.DBmanager)Champ(f, "Database")).DBconnect(Depot("src", "Data", "bresil.sql"));
 
         MoteurRecherche m = new MoteurRecherche(Program.ConfigurationRecherche.sThemeRecherche, "br", new StringCollection(), false);
-        Attendre(() => f.BetterListViewItemCollection.Count > 0, 60);
+        const string adresse = "contato@padariapaodeouro.com.br";
+        Attendre(() => f.BetterListViewItemCollection.Any(i => i.Text == adresse), 60);
         m.Stop(true);
         Attendre(() => m.StopRecherche, 35);
 
-        BetterListViewItem row = f.BetterListViewItemCollection.First();
-        Assert.Contains("padaria", row.Text);
+        // AjoutItem fills state, city and CEP from the address on the page and the postal database.
+        BetterListViewItem row = f.BetterListViewItemCollection.First(i => i.Text == adresse);
         Assert.Equal("H", row.SubItems[9].Text);
-        Assert.Matches(@"^\d{5}-\d{3}$", row.SubItems[3].Text);
+        Assert.Equal("SP - São Paulo|São Paulo|01304-001", string.Join("|", row.SubItems.Skip(1).Take(3).Select(c => c.Text)));
         Assert.True(m.StopRecherche);
     }
 

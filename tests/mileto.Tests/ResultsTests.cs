@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Specialized;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
@@ -72,6 +74,8 @@ public class ResultsTests
     public void ContextMenu_ChecksAndDeletionsKeepCounters()
     {
         FormMain f = Fenetre("a@x.br H s1", "b@x.br H s1", "c@y.br M s2", "d@z.br M s3");
+        f.Info_Pertinence_Haute = 2;
+        f.Info_Email_Total = 4;
         BetterListViewItem[] items = f.LISTVIEW_EMAIL.Items.ToArray();
         items[0].Checked = true;
         f.inverserToolStripMenuItem_Click(null, null);
@@ -88,5 +92,41 @@ public class ResultsTests
         f.supprimerEmailsNomDeDomaine(null, null);
         Assert.Equal(new[] { "c@y.br" }, Adresses(f));
         Assert.EndsWith("(0)", f.BetterListViewGroupHight.Header);
+        Assert.Equal(new[] { 0, 1 }, new[] { f.Info_Pertinence_Haute, f.Info_Email_Total });
+    }
+
+    // The demo limits of a search: stopping masks the rows and adds them to the day's counter; at
+    // the daily cap the next search is refused before the configuration dialog.
+    [Fact]
+    public void DemoStop_MasksRowsRaisesTheDayCounterAndTheCapRefusesTheNextSearch()
+    {
+        string ancien = Program.DEMO_LIMITE_EMAIL_FILE;
+        Program.DEMO_LIMITE_EMAIL_FILE = Path.GetTempFileName();
+        File.WriteAllText(Program.DEMO_LIMITE_EMAIL_FILE, "[param]");
+        string jour = DateTime.Today.ToShortDateString();
+        try
+        {
+            FormMain f = Fenetre("ana@x.br H s1", "rui@y.br M s2");
+            f.MenuStrip.Enabled = false;   // a search is running
+            f.GetType().GetField("MoteurRecherche", Prive).SetValue(f, new MoteurRecherche(new StringCollection(), "br", new StringCollection(), true));
+            f.buttonStop_Click(null, EventArgs.Empty);
+            Assert.Equal(new[] { "DEMO@x.br", "DEMO@y.br" }, Adresses(f));
+            Org.Mentalis.Files.IniReader ini = new Org.Mentalis.Files.IniReader(Program.DEMO_LIMITE_EMAIL_FILE);
+            Assert.Equal(2, ini.ReadLong("param", jour, 0));
+
+            ini.Write("param", jour, Convert.ToInt64(Program.DEMO_LIMITE_EMAIL_NOMBRE));
+            Program.ScreenSpashOpen = true;
+            Program.DemoAccueilShow = false;
+            bool autre = false;
+            var messages = Dialogues(() => f.buttonStop_Click(null, EventArgs.Empty), d => { autre = true; d.Close(); });
+            Assert.Equal(new FormDemoRechercheLimite().Controls.OfType<Label>().First().Text, messages.Last());
+            Assert.False(autre);   // no configuration dialog
+        }
+        finally
+        {
+            Program.ScreenSpashOpen = false;
+            File.Delete(Program.DEMO_LIMITE_EMAIL_FILE);
+            Program.DEMO_LIMITE_EMAIL_FILE = ancien;
+        }
     }
 }
