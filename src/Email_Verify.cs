@@ -5,7 +5,8 @@
  * level. Verification_Unique can consult a remote check service first and runs the engine
  * asynchronously, so callers must wait for RESULTAT_UNIQUE_ANALYSE_FIN before reading
  * EMAIL_VERIFY_RESULT; Verification_Simple runs synchronously and sets both before returning. All
- * results live in instance fields, so overlapping checks on one instance overwrite each other.
+ * results live in instance fields, so overlapping checks on one instance overwrite each other;
+ * Verification_Unique clears RESULTAT_UNIQUE_ANALYSE_FIN when it starts.
  */
 using System;
 using System.Linq;
@@ -63,6 +64,8 @@ namespace mileto
         {
             bool rejet = false;
             EMAIL_UNIQUE = Email;
+            // A new check starts unfinished, so a caller waits for its own verdict.
+            RESULTAT_UNIQUE_ANALYSE_FIN = false;
 
             if (ProSMTP)
             {
@@ -77,10 +80,10 @@ namespace mileto
 
                 try
                 {
-                    // The address is appended to the query text as is, and any response containing
+                    // The address is appended to the query text escaped, and any response containing
                     // "KO" rejects it. Any exception, such as a timeout, is ignored, and the
                     // address then counts as passing this step.
-                    webpageData = client.DownloadString("https://www.mailcheck.example/CHECK/?mail=" + Email + "&checkid=YOUR_CHECK_ID");
+                    webpageData = client.DownloadString("https://www.mailcheck.example/CHECK/?mail=" + Uri.EscapeDataString(Email) + "&checkid=YOUR_CHECK_ID");
 
                     if (webpageData.Contains("KO"))
                     {
@@ -510,9 +513,10 @@ namespace mileto
 
                 // Sur internet
                 HttpWebResponse httpResponse = webRequest.GetResponse() as HttpWebResponse;
+                // get their status code before the response is closed
+                HttpStatusCode statut = httpResponse.StatusCode;
                 httpResponse.Close();
-                // get their status code 
-                return (httpResponse.StatusCode == HttpStatusCode.OK);
+                return (statut == HttpStatusCode.OK);
             }
             catch
             {
@@ -556,7 +560,7 @@ namespace mileto
         {
             // Reads the shared VERIFICATION_UNIQUE field rather than the IAsyncResult, and accepts
             // Unknown as well as Success, so an inconclusive engine result counts as valid. Any
-            // other status only logs and leaves EMAIL_VERIFY_RESULT unchanged.
+            // other status logs and sets EMAIL_VERIFY_RESULT to false.
             if (VERIFICATION_UNIQUE.State.Result.LastStatus == VerificationStatus.Success || VERIFICATION_UNIQUE.State.Result.LastStatus == VerificationStatus.Unknown)
             {
                 //Création de l'email
@@ -564,6 +568,7 @@ namespace mileto
             }
             else
             {
+                EMAIL_VERIFY_RESULT = false;
                 Console.WriteLine("[ REJET : " + EMAIL_UNIQUE + "] " + VERIFICATION_UNIQUE.State.Result.LastStatus.ToString());
             }
             // Set last, so a caller that sees the flag become true reads EMAIL_VERIFY_RESULT only

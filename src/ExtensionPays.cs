@@ -71,7 +71,7 @@ namespace mileto
             ListeExtensionPays.Add("pe|Peru"); ListeExtensionPays.Add("pf|French Polynesia"); ListeExtensionPays.Add("pg|Papua New Guinea");
             ListeExtensionPays.Add("ph|Philippines"); ListeExtensionPays.Add("pk|Pakistan"); ListeExtensionPays.Add("pl|Poland");
             ListeExtensionPays.Add("pm|Saint-Pierre and Miquelon"); ListeExtensionPays.Add("pn|Pitcairn Islands"); ListeExtensionPays.Add("pr|Puerto Rico");
-            ListeExtensionPays.Add("ps|State of Palestine[19]"); ListeExtensionPays.Add("pt|Portugal"); ListeExtensionPays.Add("pw|Palau");
+            ListeExtensionPays.Add("ps|State of Palestine"); ListeExtensionPays.Add("pt|Portugal"); ListeExtensionPays.Add("pw|Palau");
             ListeExtensionPays.Add("py|Paraguay"); ListeExtensionPays.Add("qa|Qatar"); ListeExtensionPays.Add("re|Réunion");
             ListeExtensionPays.Add("ro|Romania"); ListeExtensionPays.Add("rs|Serbia"); ListeExtensionPays.Add("ru|Russia");
             ListeExtensionPays.Add("rw|Rwanda"); ListeExtensionPays.Add("sa|Saudi Arabia"); ListeExtensionPays.Add("sb|Solomon Islands");

@@ -185,7 +185,7 @@ namespace mileto
                 // FormConfiguration reports its result only through
                 // Program.ConfigurationRecherche, which is why that object is recreated just
                 // before the dialog opens.
-                new FormConfiguration().ShowDialog();
+                using (FormConfiguration formConfiguration = new FormConfiguration()) { formConfiguration.ShowDialog(); }
                 if (!Program.ConfigurationRecherche.bConfigurationValider)
                 {
                     buttonStop.Enabled = true;
@@ -194,7 +194,7 @@ namespace mileto
 
                 if (Program.ConfigurationRecherche.RechercheGeographique)
                 {
-                    FormGeoSearch formGeoSearch = new FormGeoSearch();
+                    using FormGeoSearch formGeoSearch = new FormGeoSearch();
                     formGeoSearch.ShowDialog();
                     if (!Program.ConfigurationRecherche.bConfigurationValider)
                     {
@@ -210,7 +210,7 @@ namespace mileto
                     break;
                 }
 
-                FormSuggest formSuggest = new FormSuggest(Resources.Brazil_MotsCles);
+                using FormSuggest formSuggest = new FormSuggest(Resources.Brazil_MotsCles);
                 formSuggest.ShowDialog();
                 if (Program.ConfigurationRecherche.bConfigurationValider)
                 {
@@ -407,7 +407,7 @@ namespace mileto
             // Integer percentages of the total. For example, 7 high-relevance out of 20 gives
             // 100*7/20 = 35, shown as the high-relevance prefix followed by "35%". Values round
             // down, so the three figures may add up to less than 100.
-            if (Info_Email_Total > 1)
+            if (Info_Email_Total > 0)
             {
                 label_Infos_Performance_Haute.Text = Program.FormMain.Pertinence_Haute + 100 * Info_Pertinence_Haute / Info_Email_Total + "%";
                 label_Infos_Performance_Moyenne.Text = Program.FormMain.Pertinence_Moyenne +

@@ -131,11 +131,11 @@ namespace mileto
         /// </summary>
         private void Filtrage()
         {
-            StopMoteurRecherche = false;
             if (checkBoxUdpate)
             {
                 return;
             }
+            StopMoteurRecherche = false;
 
             LISTVIEW_EMAIL.Select();
             // Redrawing is suspended for the whole loop and resumed once at the end, before
@@ -603,12 +603,13 @@ namespace mileto
 
             // -------------------- RETOUR A ZERO DE LA JAUGE --------------
             float currentValue;
-            // Lowers the gauge one unit per step; from 3 it writes 3, 2 and 1, and the loop stops
-            // once the value reaches 0.
+            // Lowers the gauge one unit per step; from 3 it writes 3, 2 and 1, and then 0 once the
+            // loop ends.
             for (currentValue = aGaugeEmailMinute.Value; currentValue > 0f; currentValue -= 1f)
             {
                 aGaugeEmailMinute.Value = currentValue;
             }
+            aGaugeEmailMinute.Value = 0f;
         }
 
         /// <summary>
@@ -652,7 +653,9 @@ namespace mileto
                 Text = Program.sSoft;
                 buttonStop.Text = Program.TraductionDirect("t96");
                 buttonStop.Enabled = false;
-                var currentFile = new string[Directory.GetFiles(folderBrowserDialogImporter.SelectedPath, "*.*", nType).Length];
+                // The listing is read only inside the try below, so a failure there (an
+                // unreadable subfolder) gives the l55 alert.
+                var currentFile = new string[0];
                 try
                 {
                     currentFile = Directory.GetFiles(folderBrowserDialogImporter.SelectedPath, "*.*", nType);
@@ -671,13 +674,12 @@ namespace mileto
                 if (!bReboot)
                 {
                     // The l55 alert covers both a failed file listing and a folder with no files;
-                    // the menu is re-enabled before returning.
+                    // the menu and the Stop button are re-enabled before returning.
                     var FormAlerte = new FormDialog(Program.Traduction(Name, "l55"), false);
                     FormAlerte.ShowDialog();
                     MenuStrip.Enabled = true;
                     buttonStop.Text = Program.TraductionDirect("t67");
                     buttonStop.Enabled = true;
-                    buttonStop.Enabled = false;
                     return;
                 }
 
@@ -689,7 +691,8 @@ namespace mileto
                 {
                     // DoEvents on each pass keeps the window responsive during a long folder scan.
                     Application.DoEvents();
-                    var RTB = new RichTextBox();
+                    // Disposed at the end of each pass, so one control at a time is alive.
+                    using var RTB = new RichTextBox();
                     var bFile = true;
                     var fileEntry = currentFile[i];
                     // Image and PDF files are skipped by a substring test on the whole lowercased
@@ -745,11 +748,11 @@ namespace mileto
             BetterListViewGroupHight.Header = BetterListViewGroupHightName + "(" + Info_Pertinence_Haute.ToString() + ")";
             BetterListViewGroupMedium.Header = BetterListViewGroupMediumName + "(" + Info_Pertinence_Moyenne.ToString() + ")";
             BetterListViewGroupMaybe.Header = BetterListViewGroupMaybeName + "(" + Info_Pertinence_Probable.ToString() + ")";
-            // These percentages divide by the row count plus one; with 3 high rows out of 8 the
-            // label shows 300 / 9 = 33%.
-            label_Infos_Performance_Haute.Text = Pertinence_Haute + (100 * Info_Pertinence_Haute / (Program.FormMain.LISTVIEW_EMAIL.Items.Count + 1)).ToString() + "%";
-            label_Infos_Performance_Moyenne.Text = Pertinence_Moyenne + (100 * Info_Pertinence_Moyenne / (Program.FormMain.LISTVIEW_EMAIL.Items.Count + 1)).ToString() + "%";
-            label_Infos_Email_Probable.Text = Email_Probable + (100 * Info_Pertinence_Probable / (Program.FormMain.LISTVIEW_EMAIL.Items.Count + 1)).ToString() + "%";
+            // As in single-file import, these percentages divide by the row count, at least one;
+            // with 3 high rows out of 8 the label shows 300 / 8 = 37%.
+            label_Infos_Performance_Haute.Text = Pertinence_Haute + (100 * Info_Pertinence_Haute / Math.Max(1, Program.FormMain.LISTVIEW_EMAIL.Items.Count)).ToString() + "%";
+            label_Infos_Performance_Moyenne.Text = Pertinence_Moyenne + (100 * Info_Pertinence_Moyenne / Math.Max(1, Program.FormMain.LISTVIEW_EMAIL.Items.Count)).ToString() + "%";
+            label_Infos_Email_Probable.Text = Email_Probable + (100 * Info_Pertinence_Probable / Math.Max(1, Program.FormMain.LISTVIEW_EMAIL.Items.Count)).ToString() + "%";
             // -------------------------- FIN MODIF GROUPE HEADER ---------------------
 
             // --------------------------- SUPPRESSION DE DOUBLON --------------------------------
@@ -793,6 +796,7 @@ namespace mileto
                 // of single-file import.
                 aGaugeEmailMinute.Value = currentValue;
             }
+            aGaugeEmailMinute.Value = 0f;
         }
     }
 }

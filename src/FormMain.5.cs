@@ -86,11 +86,11 @@ namespace mileto
             BetterListViewGroupHight.Header = BetterListViewGroupHightName + "(" + Info_Pertinence_Haute.ToString() + ")";
             BetterListViewGroupMedium.Header = BetterListViewGroupMediumName + "(" + Info_Pertinence_Moyenne.ToString() + ")";
             BetterListViewGroupMaybe.Header = BetterListViewGroupMaybeName + "(" + Info_Pertinence_Probable.ToString() + ")";
-            // The divisor is the row count plus one, so an empty list gives 0% rather than a
-            // division by zero; with 3 high rows out of 9 this shows 100*3/10 = 30%.
-            label_Infos_Performance_Haute.Text = Pertinence_Haute + (100 * Info_Pertinence_Haute / (Program.FormMain.LISTVIEW_EMAIL.Items.Count + 1)).ToString() + "%";
-            label_Infos_Performance_Moyenne.Text = Pertinence_Moyenne + (100 * Info_Pertinence_Moyenne / (Program.FormMain.LISTVIEW_EMAIL.Items.Count + 1)).ToString() + "%";
-            label_Infos_Email_Probable.Text = Email_Probable + (100 * Info_Pertinence_Probable / (Program.FormMain.LISTVIEW_EMAIL.Items.Count + 1)).ToString() + "%";
+            // The divisor is the row count, at least one, so an empty list gives 0% rather than a
+            // division by zero; with 3 high rows out of 9 this shows 100*3/9 = 33%.
+            label_Infos_Performance_Haute.Text = Pertinence_Haute + (100 * Info_Pertinence_Haute / Math.Max(1, Program.FormMain.LISTVIEW_EMAIL.Items.Count)).ToString() + "%";
+            label_Infos_Performance_Moyenne.Text = Pertinence_Moyenne + (100 * Info_Pertinence_Moyenne / Math.Max(1, Program.FormMain.LISTVIEW_EMAIL.Items.Count)).ToString() + "%";
+            label_Infos_Email_Probable.Text = Email_Probable + (100 * Info_Pertinence_Probable / Math.Max(1, Program.FormMain.LISTVIEW_EMAIL.Items.Count)).ToString() + "%";
             Affiche_Compteur_Email(LISTVIEW_EMAIL.Items.Count.ToString());
         }
         #endregion
@@ -167,82 +167,90 @@ namespace mileto
                     // maximum while lines are read.
                     Random rResult = new Random(DateTime.Now.Millisecond);
                     int a = 0;
-                    while (!sr.EndOfStream)
+                    // A line that cannot be read still leaves the file closed and the list redrawn.
+                    try
                     {
-                        a++;
-                        // Same "00" test as in SupprimeDoublon, on the line number, so the gauge
-                        // moves only now and then.
-                        if (a.ToString().Contains("00"))
+                        while (!sr.EndOfStream)
                         {
-                            aGaugeEmailMinute.Value = aGaugeEmailMinute.MaxValue - rResult.Next(0, 30);
+                            a++;
+                            // Same "00" test as in SupprimeDoublon, on the line number, so the gauge
+                            // moves only now and then.
+                            if (a.ToString().Contains("00"))
+                            {
+                                aGaugeEmailMinute.Value = aGaugeEmailMinute.MaxValue - rResult.Next(0, 30);
+                            }
+
+                            string Ligne = sr.ReadLine();
+
+                            BetterListViewItem li = new BetterListViewItem();
+                            // A line holds at least twelve fields split on '¤'; a line with fewer
+                            // throws IndexOutOfRangeException when a missing field is read.
+                            string[] strSplit = Ligne.Split('¤');
+                            li.Text = strSplit[0];
+                            // The address is also the row's key, which SupprimeDoublon compares.
+                            li.Name = strSplit[0];
+                            li.SubItems.Add(strSplit[1]);
+                            li.SubItems.Add(strSplit[2]);
+                            li.SubItems.Add(strSplit[3]);
+                            li.SubItems.Add(strSplit[4]);
+                            li.SubItems.Add(strSplit[5]);
+                            // Field 7 becomes sub-item 6 and field 6 is kept in that sub-item's Tag,
+                            // the reverse of how the .ems writer puts Tag before Text, so a saved list
+                            // loads back into the same columns.
+                            li.SubItems.Add(strSplit[7]);
+                            // The Tag holds the text used for the address details and is not shown as
+                            // a column.
+                            li.SubItems[6].Tag = strSplit[6];  //POUR LES DETAILS DEMAIL
+                            li.SubItems.Add(strSplit[8]);
+                            li.SubItems.Add(strSplit[9]);
+                            li.SubItems.Add(strSplit[10]);
+                            // Field 11 is the Checked state written with bool.ToString, so "True" or
+                            // "False"; a checked row is also marked "MANUEL" in its Tag.
+                            bool b = Convert.ToBoolean(strSplit[11]);
+                            if (b == true)
+                            {
+                                li.Checked = b;
+                                li.Tag = "MANUEL";
+                            }
+
+                            //RECUPERATION DE LA DERNIERE COLONNE (Ajoutée à partir de la v.653 : P=Possible)
+                            string strTest = strSplit[10];
+                            // Field 10 has already been placed in sub-item 9 above; it is added again
+                            // here as sub-item 10 and also chosen the group.
+                            li.SubItems.Add(strTest);
+
+                            // An empty letter is treated as "M", in both the local test value and
+                            // sub-item 10.
+                            if (strTest == String.Empty) { strTest = "M"; li.SubItems[10].Text = "M"; }//PARADE CAS CONNU (Transition impossible) =Plus Possible
+                            // Each letter gives a row its colours and group and adds one to its
+                            // counter and to Info_Email_Total; any letter other than H, M or P adds
+                            // the row with no group and counts it nowhere.
+                            if (strTest == "H") { li.BackColor = Color.LightGreen; li.ForeColor = Color.Black; li.Group = BetterListViewGroupHight; Info_Pertinence_Haute++; Info_Email_Total++; }
+                            if (strTest == "M") { li.BackColor = Color.Khaki; li.ForeColor = Color.Black; li.Group = BetterListViewGroupMedium; Info_Pertinence_Moyenne++; Info_Email_Total++; }
+                            // P rows get one more sub-item holding "P", so they have one column more
+                            // than H or M rows.
+                            if (strTest == "P") { li.SubItems.Add("P"); li.ForeColor = Color.Black; li.BackColor = Color.PowderBlue; li.Group = BetterListViewGroupMaybe; Info_Pertinence_Probable++; Info_Email_Total++; }
+                            LISTVIEW_EMAIL.Items.Add(li);
+                            // Messages are pumped after every line so the window keeps redrawing
+                            // during a long load.
+                            Application.DoEvents();
                         }
-
-                        string Ligne = sr.ReadLine();
-
-                        BetterListViewItem li = new BetterListViewItem();
-                        // A line holds at least twelve fields split on '¤'; a line with fewer
-                        // throws IndexOutOfRangeException when a missing field is read.
-                        string[] strSplit = Ligne.Split('¤');
-                        li.Text = strSplit[0];
-                        li.SubItems.Add(strSplit[1]);
-                        li.SubItems.Add(strSplit[2]);
-                        li.SubItems.Add(strSplit[3]);
-                        li.SubItems.Add(strSplit[4]);
-                        li.SubItems.Add(strSplit[5]);
-                        // Field 7 becomes sub-item 6 and field 6 is kept in that sub-item's Tag,
-                        // the reverse of how the .ems writer puts Tag before Text, so a saved list
-                        // loads back into the same columns.
-                        li.SubItems.Add(strSplit[7]);
-                        // The Tag holds the text used for the address details and is not shown as
-                        // a column.
-                        li.SubItems[6].Tag = strSplit[6];  //POUR LES DETAILS DEMAIL
-                        li.SubItems.Add(strSplit[8]);
-                        li.SubItems.Add(strSplit[9]);
-                        li.SubItems.Add(strSplit[10]);
-                        // Field 11 is the Checked state written with bool.ToString, so "True" or
-                        // "False"; a checked row is also marked "MANUEL" in its Tag.
-                        bool b = Convert.ToBoolean(strSplit[11]);
-                        if (b == true)
-                        {
-                            li.Checked = b;
-                            li.Tag = "MANUEL";
-                        }
-
-                        //RECUPERATION DE LA DERNIERE COLONNE (Ajoutée à partir de la v.653 : P=Possible)
-                        string strTest = strSplit[10];
-                        // Field 10 has already been placed in sub-item 9 above; it is added again
-                        // here as sub-item 10 and also chosen the group.
-                        li.SubItems.Add(strTest);
-
-                        // An empty letter is treated as "M", in both the local test value and
-                        // sub-item 10.
-                        if (strTest == String.Empty) { strTest = "M"; li.SubItems[10].Text = "M"; }//PARADE CAS CONNU (Transition impossible) =Plus Possible
-                        // Each letter gives a row its colours and group and adds one to its
-                        // counter and to Info_Email_Total; any letter other than H, M or P adds
-                        // the row with no group and counts it nowhere.
-                        if (strTest == "H") { li.BackColor = Color.LightGreen; li.ForeColor = Color.Black; li.Group = BetterListViewGroupHight; Info_Pertinence_Haute++; Info_Email_Total++; }
-                        if (strTest == "M") { li.BackColor = Color.Khaki; li.ForeColor = Color.Black; li.Group = BetterListViewGroupMedium; Info_Pertinence_Moyenne++; Info_Email_Total++; }
-                        // P rows get one more sub-item holding "P", so they have one column more
-                        // than H or M rows.
-                        if (strTest == "P") { li.SubItems.Add("P"); li.ForeColor = Color.Black; li.BackColor = Color.PowderBlue; li.Group = BetterListViewGroupMaybe; Info_Pertinence_Probable++; Info_Email_Total++; }
-                        LISTVIEW_EMAIL.Items.Add(li);
-                        // Messages are pumped after every line so the window keeps redrawing
-                        // during a long load.
-                        Application.DoEvents();
                     }
-                    sr.Close();
-
-                    LISTVIEW_EMAIL.EndUpdate();
+                    finally
+                    {
+                        sr.Close();
+                        LISTVIEW_EMAIL.EndUpdate();
+                    }
 
                     // METTRE A JOUR LES COMPTEURS ET FILTRES
                     BetterListViewGroupHight.Header = BetterListViewGroupHightName + "(" + Info_Pertinence_Haute.ToString() + ")";
                     BetterListViewGroupMedium.Header = BetterListViewGroupMediumName + "(" + Info_Pertinence_Moyenne.ToString() + ")";
                     BetterListViewGroupMaybe.Header = BetterListViewGroupMaybeName + "(" + Info_Pertinence_Probable.ToString() + ")";
-                    // Unlike SupprimeDoublon, the divisor here is the plain row count with no plus
-                    // one.
-                    label_Infos_Performance_Haute.Text = Pertinence_Haute + (100 * Info_Pertinence_Haute / Program.FormMain.LISTVIEW_EMAIL.Items.Count).ToString() + "%";
-                    label_Infos_Performance_Moyenne.Text = Pertinence_Moyenne + (100 * Info_Pertinence_Moyenne / Program.FormMain.LISTVIEW_EMAIL.Items.Count).ToString() + "%";
-                    label_Infos_Email_Probable.Text = Email_Probable + (100 * Info_Pertinence_Probable / Program.FormMain.LISTVIEW_EMAIL.Items.Count).ToString() + "%";
+                    // As in SupprimeDoublon, the divisor is the row count, at least one, so an empty
+                    // file gives 0%.
+                    label_Infos_Performance_Haute.Text = Pertinence_Haute + (100 * Info_Pertinence_Haute / Math.Max(1, Program.FormMain.LISTVIEW_EMAIL.Items.Count)).ToString() + "%";
+                    label_Infos_Performance_Moyenne.Text = Pertinence_Moyenne + (100 * Info_Pertinence_Moyenne / Math.Max(1, Program.FormMain.LISTVIEW_EMAIL.Items.Count)).ToString() + "%";
+                    label_Infos_Email_Probable.Text = Email_Probable + (100 * Info_Pertinence_Probable / Math.Max(1, Program.FormMain.LISTVIEW_EMAIL.Items.Count)).ToString() + "%";
                     // The counter shows Info_Email_Total, not the row count used in
                     // SupprimeDoublon.
                     Affiche_Compteur_Email(Info_Email_Total.ToString());
@@ -254,6 +262,7 @@ namespace mileto
                     {
                         aGaugeEmailMinute.Value = i;
                     }
+                    aGaugeEmailMinute.Value = 0f;
                 }
                 else
                 {
@@ -365,12 +374,12 @@ namespace mileto
                 }
             }
 
-            // CSV export opens the file in append mode with the system ANSI code page, so choosing
-            // an existing file adds a new header and rows after its old content.
+            // CSV export overwrites the file in the system ANSI code page, so choosing an existing
+            // file replaces its old content.
             if (saveFileDialog.FilterIndex == 1)
             {
                 //Sauver le format excel
-                StreamWriter sw = new StreamWriter(saveFileDialog.FileName, true, Encoding.Default);
+                StreamWriter sw = new StreamWriter(saveFileDialog.FileName, false, Encoding.Default);
                 // The header holds the first seven column titles, joined with ';'.
                 sw.WriteLine(LISTVIEW_EMAIL.Columns[0].Text + ";" + LISTVIEW_EMAIL.Columns[1].Text + ";" + LISTVIEW_EMAIL.Columns[2].Text + ";" + LISTVIEW_EMAIL.Columns[3].Text + ";" + LISTVIEW_EMAIL.Columns[4].Text + ";" + LISTVIEW_EMAIL.Columns[5].Text + ";" + LISTVIEW_EMAIL.Columns[6].Text);
 
@@ -429,11 +438,11 @@ namespace mileto
                 ExportListEnabled = true;
             }
             // The semicolon text format builds the same header and rows as the CSV branch, also
-            // appended in the system ANSI code page.
+            // overwriting the file in the system ANSI code page.
             if (saveFileDialog.FilterIndex == 3)
             {
                 //Sauver le format Excel séparateur ;
-                StreamWriter sw = new StreamWriter(saveFileDialog.FileName, true, Encoding.Default);
+                StreamWriter sw = new StreamWriter(saveFileDialog.FileName, false, Encoding.Default);
                 sw.WriteLine(LISTVIEW_EMAIL.Columns[0].Text + ";" + LISTVIEW_EMAIL.Columns[1].Text + ";" + LISTVIEW_EMAIL.Columns[2].Text + ";" + LISTVIEW_EMAIL.Columns[3].Text + ";" + LISTVIEW_EMAIL.Columns[4].Text + ";" + LISTVIEW_EMAIL.Columns[5].Text + ";" + LISTVIEW_EMAIL.Columns[6].Text);
 
                 if (ExportListSelection == false)

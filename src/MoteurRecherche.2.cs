@@ -81,7 +81,7 @@ namespace mileto
                     string text3 = string.Empty;
                     try
                     {
-                        System.Net.WebClient webClient = new System.Net.WebClient();
+                        using System.Net.WebClient webClient = new System.Net.WebClient();
                         webClient.Headers.Add("user-agent", "Mozilla/5.0 (Windows NT 6.1; Win64; x64; rv:47.0) Gecko/20100101 Firefox/47.0");
                         byte[] bytes = webClient.DownloadData(new System.Uri(value));
                         if ((double)bytes.Length > this.REFUS_TAILLE_URL)
@@ -174,7 +174,7 @@ namespace mileto
                     text3 = text3.Replace("&#243;", "o");
                     text3 = text3.Replace("&#244;", "o");
                     text3 = text3.Replace("&#245;", "o");
-                    text3 = text3.Replace("&#246;", "ö");
+                    text3 = text3.Replace("&#246;", "o");
                     text3 = text3.Replace("&#361;", "u");
                     text3 = text3.Replace("&#8242;", "′");
                     text3 = text3.Replace("&#8243;", "″");
@@ -182,15 +182,15 @@ namespace mileto
                     text3 = text3.Replace("&#972;", "o");
                     text3 = text3.Replace("&#973;", "u");
                     text3 = text3.Replace("&eacute;", "e");
-                    text3 = text3.Replace("&acirc;", "â");
-                    text3 = text3.Replace("&ecirc;", "ê");
-                    text3 = text3.Replace("&egrave;", "è");
-                    text3 = text3.Replace("&euml;", "ë");
-                    text3 = text3.Replace("&iuml;", "ï");
-                    text3 = text3.Replace("&ocirc;", "ô");
-                    text3 = text3.Replace("&ucirc;", "û");
-                    text3 = text3.Replace("&ugrave;", "ù");
-                    text3 = text3.Replace("&ccedil;", "ç");
+                    text3 = text3.Replace("&acirc;", "a");
+                    text3 = text3.Replace("&ecirc;", "e");
+                    text3 = text3.Replace("&egrave;", "e");
+                    text3 = text3.Replace("&euml;", "e");
+                    text3 = text3.Replace("&iuml;", "i");
+                    text3 = text3.Replace("&ocirc;", "o");
+                    text3 = text3.Replace("&ucirc;", "u");
+                    text3 = text3.Replace("&ugrave;", "u");
+                    text3 = text3.Replace("&ccedil;", "c");
                     string text4 = string.Empty;
                     bool flag = false;
                     bool flag2 = false;
@@ -304,7 +304,7 @@ namespace mileto
                         while (enumerator.MoveNext())
                         {
                             string current = enumerator.Current;
-                            System.Text.RegularExpressions.MatchCollection matchCollection = System.Text.RegularExpressions.Regex.Matches(text3, current);
+                            System.Text.RegularExpressions.MatchCollection matchCollection = System.Text.RegularExpressions.Regex.Matches(text3, System.Text.RegularExpressions.Regex.Escape(current));
                             num3 += matchCollection.Count;
                         }
                     }
@@ -314,7 +314,7 @@ namespace mileto
                         while (enumerator.MoveNext())
                         {
                             string current = enumerator.Current;
-                            System.Text.RegularExpressions.MatchCollection matchCollection = System.Text.RegularExpressions.Regex.Matches(text3, current);
+                            System.Text.RegularExpressions.MatchCollection matchCollection = System.Text.RegularExpressions.Regex.Matches(text3, System.Text.RegularExpressions.Regex.Escape(current));
                             num3 += matchCollection.Count;
                         }
                     }
@@ -613,7 +613,7 @@ namespace mileto
                      string text4 = string.Empty;
                     try
                     {
-                        System.Net.WebClient webClient = new System.Net.WebClient();
+                        using System.Net.WebClient webClient = new System.Net.WebClient();
                         webClient.Headers.Add("user-agent", "Mozilla/5.0 (Windows NT 6.1; Win64; x64; rv:47.0) Gecko/20100101 Firefox/47.0");
                         byte[] bytes = webClient.DownloadData(new System.Uri(text));
                         if ((double)bytes.Length > this.REFUS_TAILLE_URL)
@@ -706,7 +706,7 @@ namespace mileto
                      text4 = text4.Replace("&#243;", "o");
                      text4 = text4.Replace("&#244;", "o");
                      text4 = text4.Replace("&#245;", "o");
-                     text4 = text4.Replace("&#246;", "ö");
+                     text4 = text4.Replace("&#246;", "o");
                      text4 = text4.Replace("&#361;", "u");
                      text4 = text4.Replace("&#8242;", "′");
                      text4 = text4.Replace("&#8243;", "″");
@@ -714,15 +714,15 @@ namespace mileto
                      text4 = text4.Replace("&#972;", "o");
                      text4 = text4.Replace("&#973;", "u");
                      text4 = text4.Replace("&eacute;", "e");
-                     text4 = text4.Replace("&acirc;", "â");
-                     text4 = text4.Replace("&ecirc;", "ê");
-                     text4 = text4.Replace("&egrave;", "è");
-                     text4 = text4.Replace("&euml;", "ë");
-                     text4 = text4.Replace("&iuml;", "ï");
-                     text4 = text4.Replace("&ocirc;", "ô");
-                     text4 = text4.Replace("&ucirc;", "û");
-                     text4 = text4.Replace("&ugrave;", "ù");
-                     text4 = text4.Replace("&ccedil;", "ç");
+                     text4 = text4.Replace("&acirc;", "a");
+                     text4 = text4.Replace("&ecirc;", "e");
+                     text4 = text4.Replace("&egrave;", "e");
+                     text4 = text4.Replace("&euml;", "e");
+                     text4 = text4.Replace("&iuml;", "i");
+                     text4 = text4.Replace("&ocirc;", "o");
+                     text4 = text4.Replace("&ucirc;", "u");
+                     text4 = text4.Replace("&ugrave;", "u");
+                     text4 = text4.Replace("&ccedil;", "c");
                      string text5 = string.Empty;
                      bool flag = false;
                      bool flag2 = false;
@@ -836,7 +836,7 @@ namespace mileto
                          while (enumerator.MoveNext())
                          {
                              string current = enumerator.Current;
-                             System.Text.RegularExpressions.MatchCollection matchCollection = System.Text.RegularExpressions.Regex.Matches(text4, current);
+                             System.Text.RegularExpressions.MatchCollection matchCollection = System.Text.RegularExpressions.Regex.Matches(text4, System.Text.RegularExpressions.Regex.Escape(current));
                              num3 += matchCollection.Count;
                          }
                      }
@@ -846,7 +846,7 @@ namespace mileto
                          while (enumerator.MoveNext())
                          {
                              string current = enumerator.Current;
-                             System.Text.RegularExpressions.MatchCollection matchCollection = System.Text.RegularExpressions.Regex.Matches(text4, current);
+                             System.Text.RegularExpressions.MatchCollection matchCollection = System.Text.RegularExpressions.Regex.Matches(text4, System.Text.RegularExpressions.Regex.Escape(current));
                              num3 += matchCollection.Count;
                          }
                      }

@@ -150,8 +150,9 @@ namespace mileto
                 try
                 {
                     // A new WebClient is created for each call, and the browser-style user-agent
-                    // header is attached to it for this single request.
-                    System.Net.WebClient Receptor = new System.Net.WebClient();
+                    // header is attached to it for this single request; it is disposed when this
+                    // block ends.
+                    using System.Net.WebClient Receptor = new System.Net.WebClient();
                     Receptor.Headers.Add("user-agent", "Mozilla/5.0 (Windows NT 6.1; Win64; x64; rv:47.0) Gecko/20100101 Firefox/47.0");
                     // DownloadData blocks this thread until the whole response body is read, so
                     // the size check below happens after the full download.
@@ -259,9 +260,9 @@ namespace mileto
                 // From here on PAGE_HTML_BRUT holds the folded text that all later matching uses.
                 PAGE_HTML_BRUT = Resultat_Filtration.ToString();
 
-                // Character references are replaced after folding, so the text they produce is
-                // kept exactly as written here and is not folded again. Each Replace scans the
-                // whole page once, which gives one pass per entry.
+                // Character references are replaced after folding, so each one gives the plain
+                // letter that the folding would give. Each Replace scans the whole page once,
+                // which gives one pass per entry.
                 PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&#224;", "a");
                 PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&#225;", "a");
                 PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&#226;", "a");
@@ -280,7 +281,7 @@ namespace mileto
                 PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&#243;", "o");
                 PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&#244;", "o");
                 PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&#245;", "o");
-                PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&#246;", "ö");
+                PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&#246;", "o");
                 PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&#361;", "u");
                 PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&#8242;", "′");
                 PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&#8243;", "″");
@@ -288,15 +289,15 @@ namespace mileto
                 PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&#972;", "o");
                 PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&#973;", "u");
                 PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&eacute;", "e");
-                PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&acirc;", "â");
-                PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&ecirc;", "ê");
-                PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&egrave;", "è");
-                PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&euml;", "ë");
-                PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&iuml;", "ï");
-                PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&ocirc;", "ô");
-                PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&ucirc;", "û");
-                PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&ugrave;", "ù");
-                PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&ccedil;", "ç");
+                PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&acirc;", "a");
+                PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&ecirc;", "e");
+                PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&egrave;", "e");
+                PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&euml;", "e");
+                PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&iuml;", "i");
+                PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&ocirc;", "o");
+                PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&ucirc;", "u");
+                PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&ugrave;", "u");
+                PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&ccedil;", "c");
 
                 // HEADER_MATCH ends up as one of "HEADER_", "HEADER_M", "HEADER_Z" or "HEADER_MZ":
                 // M when a keyword occurs in the head section, Z when a zone does.
@@ -447,10 +448,10 @@ namespace mileto
                 {
                     foreach (String Mot in Liste_MotCle_Raccourci)
                     {
-                        // Each keyword is used as a regex pattern, so characters such as ".", "+"
-                        // or "(" act as regex syntax rather than literals. Matches do not overlap:
+                        // Each keyword is escaped, so characters such as ".", "+" or "(" match
+                        // literally. Matches do not overlap:
                         // with "vente" found 3 times and "achat" twice, Score is 5.
-                        MatchCollection MatchCount = Regex.Matches(PAGE_HTML_BRUT, Mot);
+                        MatchCollection MatchCount = Regex.Matches(PAGE_HTML_BRUT, Regex.Escape(Mot));
                         Score += MatchCount.Count;
                     }
                 }
@@ -458,7 +459,7 @@ namespace mileto
                 {
                     foreach (String Mot in Liste_MotCle_Etendu)
                     {
-                        MatchCollection MatchCount = Regex.Matches(PAGE_HTML_BRUT, Mot);
+                        MatchCollection MatchCount = Regex.Matches(PAGE_HTML_BRUT, Regex.Escape(Mot));
                         Score += MatchCount.Count;
                     }
                 }
@@ -810,8 +811,8 @@ namespace mileto
                 try
                 {
                     // A short-lived WebClient is created for each page, carrying a fixed browser
-                    // user-agent string on this request.
-                    System.Net.WebClient Receptor = new System.Net.WebClient();
+                    // user-agent string on this request, and disposed when this block ends.
+                    using System.Net.WebClient Receptor = new System.Net.WebClient();
                     Receptor.Headers.Add("user-agent", "Mozilla/5.0 (Windows NT 6.1; Win64; x64; rv:47.0) Gecko/20100101 Firefox/47.0");
                     // new Uri throws for a relative or malformed URL, and DownloadData throws for
                     // network failures and HTTP error statuses; both go to the inner catch.
@@ -910,8 +911,8 @@ namespace mileto
                 // The folded text replaces the page, and the reference handling below works on it.
                 PAGE_HTML_BRUT = Resultat_Filtration.ToString();
 
-                // References are turned into letters only after lowercasing, which is why only
-                // lowercase reference names appear in this list.
+                // References are turned into plain letters only after lowercasing, which is why
+                // only lowercase reference names appear in this list.
                 PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&#224;", "a");
                 PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&#225;", "a");
                 PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&#226;", "a");
@@ -930,7 +931,7 @@ namespace mileto
                 PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&#243;", "o");
                 PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&#244;", "o");
                 PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&#245;", "o");
-                PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&#246;", "ö");
+                PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&#246;", "o");
                 PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&#361;", "u");
                 PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&#8242;", "′");
                 PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&#8243;", "″");
@@ -938,15 +939,15 @@ namespace mileto
                 PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&#972;", "o");
                 PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&#973;", "u");
                 PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&eacute;", "e");
-                PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&acirc;", "â");
-                PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&ecirc;", "ê");
-                PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&egrave;", "è");
-                PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&euml;", "ë");
-                PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&iuml;", "ï");
-                PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&ocirc;", "ô");
-                PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&ucirc;", "û");
-                PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&ugrave;", "ù");
-                PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&ccedil;", "ç");
+                PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&acirc;", "a");
+                PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&ecirc;", "e");
+                PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&egrave;", "e");
+                PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&euml;", "e");
+                PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&iuml;", "i");
+                PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&ocirc;", "o");
+                PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&ucirc;", "u");
+                PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&ugrave;", "u");
+                PAGE_HTML_BRUT = PAGE_HTML_BRUT.Replace("&ccedil;", "c");
 
                 // The head flags build a code again, such as "HEADER_Z" for a head that names a
                 // zone but no keyword.
@@ -1077,10 +1078,10 @@ namespace mileto
                 {
                     foreach (String Mot in Liste_MotCle_Raccourci)
                     {
-                        // Regex.Matches treats each keyword as a pattern and returns
+                        // Regex.Matches takes each keyword escaped, as literal text, and returns
                         // non-overlapping hits; reading Count forces a full scan of the page for
                         // each keyword.
-                        MatchCollection MatchCount = Regex.Matches(PAGE_HTML_BRUT, Mot);
+                        MatchCollection MatchCount = Regex.Matches(PAGE_HTML_BRUT, Regex.Escape(Mot));
                         Score += MatchCount.Count;
                     }
                 }
@@ -1088,7 +1089,7 @@ namespace mileto
                 {
                     foreach (String Mot in Liste_MotCle_Etendu)
                     {
-                        MatchCollection MatchCount = Regex.Matches(PAGE_HTML_BRUT, Mot);
+                        MatchCollection MatchCount = Regex.Matches(PAGE_HTML_BRUT, Regex.Escape(Mot));
                         Score += MatchCount.Count;
                     }
                 }

@@ -207,6 +207,7 @@ namespace mileto
         {
             URL = URL.Replace("www.", string.Empty);
             URL = URL.Replace("https://", string.Empty);
+            URL = URL.Replace("http://", string.Empty);
             if (URL.Contains("/"))
             {
                 URL = URL.Substring(0, URL.IndexOf("/"));

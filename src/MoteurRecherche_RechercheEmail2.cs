@@ -80,7 +80,7 @@ namespace mileto
 
                 try
                 {
-                    System.Net.WebClient client = new System.Net.WebClient();
+                    using System.Net.WebClient client = new System.Net.WebClient();
 
                     client.Headers.Add("user-agent", "Mozilla/5.0 (Windows NT 6.1; Win64; x64; rv:47.0) Gecko/20100101 Firefox/47.0");
 
@@ -186,7 +186,7 @@ namespace mileto
                 source = source.Replace("&#243;", "o");
                 source = source.Replace("&#244;", "o");
                 source = source.Replace("&#245;", "o");
-                source = source.Replace("&#246;", "ö");
+                source = source.Replace("&#246;", "o");
 
                 source = source.Replace("&#361;", "u");
 
@@ -201,15 +201,15 @@ namespace mileto
                 source = source.Replace("&#973;", "u");
 
                 source = source.Replace("&eacute;", "e");
-                source = source.Replace("&acirc;", "â");
-                source = source.Replace("&ecirc;", "ê");
-                source = source.Replace("&egrave;", "è");
-                source = source.Replace("&euml;", "ë");
-                source = source.Replace("&iuml;", "ï");
-                source = source.Replace("&ocirc;", "ô");
-                source = source.Replace("&ucirc;", "û");
-                source = source.Replace("&ugrave;", "ù");
-                source = source.Replace("&ccedil;", "ç");
+                source = source.Replace("&acirc;", "a");
+                source = source.Replace("&ecirc;", "e");
+                source = source.Replace("&egrave;", "e");
+                source = source.Replace("&euml;", "e");
+                source = source.Replace("&iuml;", "i");
+                source = source.Replace("&ocirc;", "o");
+                source = source.Replace("&ucirc;", "u");
+                source = source.Replace("&ugrave;", "u");
+                source = source.Replace("&ccedil;", "c");
 
                 #endregion
 
@@ -316,7 +316,7 @@ namespace mileto
                 {
                     foreach (string segment in Liste_MotCle_Raccourci)
                     {
-                        System.Text.RegularExpressions.MatchCollection mcCollection = System.Text.RegularExpressions.Regex.Matches(source, segment);
+                        System.Text.RegularExpressions.MatchCollection mcCollection = System.Text.RegularExpressions.Regex.Matches(source, System.Text.RegularExpressions.Regex.Escape(segment));
                         pertinence += mcCollection.Count;
                     }
                 }
@@ -324,7 +324,7 @@ namespace mileto
                 {
                     foreach (string segment in Liste_MotCle_Etendu)
                     {
-                        System.Text.RegularExpressions.MatchCollection mcCollection = System.Text.RegularExpressions.Regex.Matches(source, segment);
+                        System.Text.RegularExpressions.MatchCollection mcCollection = System.Text.RegularExpressions.Regex.Matches(source, System.Text.RegularExpressions.Regex.Escape(segment));
                         pertinence += mcCollection.Count;
                     }
                 }
@@ -480,7 +480,7 @@ namespace mileto
 
                 try
                 {
-                    System.Net.WebClient client = new System.Net.WebClient();
+                    using System.Net.WebClient client = new System.Net.WebClient();
 
                     client.Headers.Add("user-agent", "Mozilla/5.0 (Windows NT 6.1; Win64; x64; rv:47.0) Gecko/20100101 Firefox/47.0");
 
@@ -586,7 +586,7 @@ namespace mileto
                 source = source.Replace("&#243;", "o");
                 source = source.Replace("&#244;", "o");
                 source = source.Replace("&#245;", "o");
-                source = source.Replace("&#246;", "ö");
+                source = source.Replace("&#246;", "o");
 
                 source = source.Replace("&#361;", "u");
 
@@ -601,15 +601,15 @@ namespace mileto
                 source = source.Replace("&#973;", "u");
 
                 source = source.Replace("&eacute;", "e");
-                source = source.Replace("&acirc;", "â");
-                source = source.Replace("&ecirc;", "ê");
-                source = source.Replace("&egrave;", "è");
-                source = source.Replace("&euml;", "ë");
-                source = source.Replace("&iuml;", "ï");
-                source = source.Replace("&ocirc;", "ô");
-                source = source.Replace("&ucirc;", "û");
-                source = source.Replace("&ugrave;", "ù");
-                source = source.Replace("&ccedil;", "ç");
+                source = source.Replace("&acirc;", "a");
+                source = source.Replace("&ecirc;", "e");
+                source = source.Replace("&egrave;", "e");
+                source = source.Replace("&euml;", "e");
+                source = source.Replace("&iuml;", "i");
+                source = source.Replace("&ocirc;", "o");
+                source = source.Replace("&ucirc;", "u");
+                source = source.Replace("&ugrave;", "u");
+                source = source.Replace("&ccedil;", "c");
 
                 #endregion
 
@@ -716,7 +716,7 @@ namespace mileto
                 {
                     foreach (string segment in Liste_MotCle_Raccourci)
                     {
-                        System.Text.RegularExpressions.MatchCollection mcCollection = System.Text.RegularExpressions.Regex.Matches(source, segment);
+                        System.Text.RegularExpressions.MatchCollection mcCollection = System.Text.RegularExpressions.Regex.Matches(source, System.Text.RegularExpressions.Regex.Escape(segment));
                         pertinence += mcCollection.Count;
                     }
                 }
@@ -724,7 +724,7 @@ namespace mileto
                 {
                     foreach (string segment in Liste_MotCle_Etendu)
                     {
-                        System.Text.RegularExpressions.MatchCollection mcCollection = System.Text.RegularExpressions.Regex.Matches(source, segment);
+                        System.Text.RegularExpressions.MatchCollection mcCollection = System.Text.RegularExpressions.Regex.Matches(source, System.Text.RegularExpressions.Regex.Escape(segment));
                         pertinence += mcCollection.Count;
                     }
                 }

@@ -447,9 +447,10 @@ namespace mileto
                         try
                         {
                             // A URL that cannot be parsed sets DOMAINE_URL_TEST_OK to false, and
-                            // the address is then dropped.
+                            // the address is then dropped. The host is compared without its
+                            // "www.", which the mail domain does not have.
                             Uri Domaine_URL = new Uri(URL);
-                            DOMAIN_URL = Domaine_URL.DnsSafeHost;
+                            DOMAIN_URL = Domaine_URL.DnsSafeHost.Replace("www.", string.Empty);
                             DOMAINE_URL_TEST_OK = true;
                         }
                         catch { DOMAINE_URL_TEST_OK = false; }
@@ -482,9 +483,9 @@ namespace mileto
                 }
 
                 // When FILTRE_EMAIL_DOMAINE is set, the filter is stricter: any mismatch is
-                // dropped whatever the page count. It uses DOMAINE_URL_TEST_OK from the block
-                // above, which stays false when that block did not run, so the address is dropped
-                // in that case too.
+                // dropped whatever the page count. It uses the domains read by the block above;
+                // when that block did not run (BigData, a short theme keyword), they are read
+                // here, and only a page URL that cannot be parsed drops the address.
                 if (!EMAIL_Zone_Score_Mot_Secondaire)
                 {
                     if (!EMAIL_HORS_CIBLE)
@@ -493,6 +494,13 @@ namespace mileto
                         {
                             if (!Program.ConfigurationRecherche.Recherche_Sans_Theme)
                             {
+                                if (!DOMAINE_URL_TEST_OK)
+                                {
+                                    DOMAIN_MAIL = Email.Split('@')[1];
+                                    DOMAIN_MAIL_NO_EXTENSION = Email.Split('@')[0];
+                                    try { DOMAIN_URL = new Uri(URL).DnsSafeHost.Replace("www.", string.Empty); DOMAINE_URL_TEST_OK = true; }
+                                    catch { DOMAINE_URL_TEST_OK = false; }
+                                }
                                 if (DOMAINE_URL_TEST_OK)
                                 {
                                     if (DOMAIN_MAIL != DOMAIN_URL && DOMAIN_MAIL_NO_EXTENSION != DOMAIN_URL) { AFFICHE_EMAIL_BUSY = false; return; }

@@ -656,8 +656,8 @@ namespace mileto
                 }
                 else
                 {
-                    // A page that yields URLs resets both counters, ending any failure streak.
-                    PROFONDEUR_RECHERCHE_YAHOO_ECHEC = 0;
+                    // A page that yields URLs resets the inactivity counter; the depth failure
+                    // counter waits for the admissions below.
                     Yahoo_Detection_Actif = 0;
 
 // /DEBUG#
@@ -836,8 +836,8 @@ namespace mileto
                     //- code erreur
                     if (URL_ACEPTE == 0)
                     {
-                        // The counter was zeroed above for this page, so here it goes from 0 to 1
-                        // when nothing was admitted.
+                        // Consecutive pages with nothing admitted add up, so the streak moves on
+                        // to the next request as empty pages do.
                         PROFONDEUR_RECHERCHE_YAHOO_ECHEC++;
 // /DEBUG
                         if (Program.DEBUG_TRACE_FILE)

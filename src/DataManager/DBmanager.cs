@@ -98,12 +98,13 @@ namespace DataManager
             // The extra slot in each dimension allows 1-based indexing. Example: NbrColumn 2 and
             // MaxData 10 give a [3, 11] grid, so columns 1..2 and rows 1..10 fit.
             Data = new string[NbrColumn + 1, MaxData];
+            OleDbDataReader reader = null;
           
             try
             {
                 DataNbr = 0;
                 OleDbCommand DBcommand = new OleDbCommand(requete, DBconnexion);
-                OleDbDataReader reader = DBcommand.ExecuteReader();
+                reader = DBcommand.ExecuteReader();
 
 
                 if (reader.HasRows)
@@ -123,6 +124,9 @@ namespace DataManager
             }
             catch (Exception ex)
             {
+                // A row past MaxData, or a missing column, stops the reading here; the reader is
+                // closed all the same, so the shared connection takes further commands.
+                reader?.Close();
                 if (MessageErreurAffiche)
                 {
                     MessageBox.Show(ex.Message);

@@ -50,4 +50,18 @@ public class EmailVerifyTests
         for (int i = 0; i < 250 && !verify.RESULTAT_UNIQUE_ANALYSE_FIN; i++) { Thread.Sleep(20); }
         Assert.True(verify.EMAIL_VERIFY_RESULT);
     }
+
+    // Successive checks on one instance: each waits for its own verdict, and an engine rejection
+    // after a valid address reads false.
+    [Fact]
+    public void UniqueOnTheSameInstanceGivesEachAddressItsOwnVerdict()
+    {
+        Email_Verify verify = new Email_Verify();
+        foreach (var (email, valide) in new[] { ("marcelo@gmail.comdfdfd", false), ("marcelo@empresa.com", true), ("marcelo@empresa.c0m", false) })
+        {
+            verify.Verification_Unique(email, false);
+            for (int i = 0; i < 250 && !verify.RESULTAT_UNIQUE_ANALYSE_FIN; i++) { Thread.Sleep(20); }
+            Assert.Equal(valide, verify.EMAIL_VERIFY_RESULT);
+        }
+    }
 }

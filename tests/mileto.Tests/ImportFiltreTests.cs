@@ -55,6 +55,7 @@ public class ImportFiltreTests
         Directory.Delete(dossier, true);
         Directory.CreateDirectory(dossier);
         Assert.Equal(new[] { Message("l55") }, Dialogues(() => Appel(f, "AspireEmailRepertoire", null, EventArgs.Empty)));
+        Assert.True(f.buttonStop.Enabled);
         Directory.Delete(dossier, true);
     }
 

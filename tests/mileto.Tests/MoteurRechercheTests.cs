@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Specialized;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using ComponentOwl.BetterListView;
@@ -59,6 +60,34 @@ public class MoteurRechercheTests
         Assert.False(m.RechercheBuzy[22]);
         Assert.Equal(new[] { "contato@padariax.com.br¤MZ|TITRE_M|M|MD|HEADER_MZ|4|https://www.padariax.com.br/|sao paulo|01304-001#(11) 98765-4321#(11) 3256-4410#sao paulo#SP¤BING¤1" },
             m.EMAIL_ATTENTE_AFFICHAGE.Cast<string>());
+    }
+
+    // The domain filters of the display step keep an address of the page's own site when the host
+    // starts with www, and the strict filter reads the domains itself when the first one does not run.
+    [Fact]
+    public void AfficheEmail_FINAL_DomainFiltersKeepTheSiteOwnAddress()
+    {
+        FormMain f = Fenetre(true);
+        MoteurRecherche m = new MoteurRecherche(Liste("padaria"), "br", new StringCollection(), true);
+        // Geographic search; the keyword near the address, in the head and the URL path; four addresses on the page.
+        Program.ConfigurationRecherche = new ConfigurationRecherche { RechercheGeographique = true, Recherche_Etat_Entier = true };
+        Appel(m, "AfficheEmail_FINAL", "contato@lojabela.com.br", "M|TITRE_|M|MU|HEADER_M|5|https://www.lojabela.com.br/padaria||", "BING", "4");
+        // Strict filter; the keyword in the title as well, which the first filter skips.
+        Program.ConfigurationRecherche = new ConfigurationRecherche();
+        m.FILTRE_EMAIL_DOMAINE = true;
+        foreach (string email in new[] { "vendas@lojabela.com.br", "vendas@outrosite.com.br" })
+            Appel(m, "AfficheEmail_FINAL", email, "M|TITRE_M|M|MU|HEADER_M|5|https://www.lojabela.com.br/padaria||", "BING", "1");
+        Assert.Equal(new[] { "contato@lojabela.com.br", "vendas@lojabela.com.br" }, f.BetterListViewItemCollection.Select(i => i.Text));
+    }
+
+    [Fact]
+    public void WebFilterUrl_WritesTheSiteNameOfAnHttpAddress()
+    {
+        MoteurRecherche m = new MoteurRecherche(Liste("padaria"), "br", new StringCollection(), true);
+        m.WebFilterFile = Path.GetTempFileName();
+        Appel(m, "WebFilterUrl", "http://www.padariax.com.br/contato");
+        Assert.Equal(new[] { "padariax.com;" }, File.ReadAllLines(m.WebFilterFile));
+        File.Delete(m.WebFilterFile);
     }
 
     [Fact]

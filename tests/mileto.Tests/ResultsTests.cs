@@ -40,11 +40,11 @@ public class ResultsTests
         SaveFileDialog d = (SaveFileDialog)Champ(f, "saveFileDialog");
         string fichier = Path.Combine(Path.GetTempPath(), "mileto_test.ems");
         int[] lignes = { 4, 3, 4, 3 }; // CSV and semicolon text add a header line
+        // Each export overwrites the file the previous one wrote.
         foreach (bool selection in new[] { true, false })
         {
             for (int format = 1; format <= 4; format++)
             {
-                File.Delete(fichier);
                 d.FileName = fichier;
                 d.FilterIndex = format;
                 f.GetType().GetField("ExportListSelection", Prive).SetValue(f, selection);
@@ -58,6 +58,12 @@ public class ResultsTests
         BetterListViewItem b = f.LISTVIEW_EMAIL.Items[1];
         Assert.True(b.Group == f.BetterListViewGroupMedium && f.LISTVIEW_EMAIL.Items[2].Checked);
         Assert.Equal("s2 http://s2", b.SubItems[6].Text + " " + b.SubItems[6].Tag);
+
+        // An empty saved list loads as an empty list.
+        File.WriteAllText(fichier, string.Empty);
+        ((Control)Champ(f, "panel_Filtrage")).Visible = false;
+        Appel(f, "OuvertureListeEmail", fichier);
+        Assert.Empty(Adresses(f));
     }
 
     [Fact]
