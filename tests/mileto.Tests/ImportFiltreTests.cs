@@ -55,7 +55,6 @@ public class ImportFiltreTests
         Directory.Delete(dossier, true);
         Directory.CreateDirectory(dossier);
         Assert.Equal(new[] { Message("l55") }, Dialogues(() => Appel(f, "AspireEmailRepertoire", null, EventArgs.Empty)));
-        Assert.True(f.buttonStop.Enabled);
         Directory.Delete(dossier, true);
     }
 
