@@ -44,12 +44,10 @@ namespace mileto
                 // ToString on a null Tag throws, and the outer catch then drops the row.
                 string IP_ORGA_REG = Item.SubItems[2].Tag.ToString();
 
-                string CodePostal = string.Empty;
+                string VilleCodePostal = string.Empty;
 
                 #region Code Tel
-                // Despite its name, this value is looked up below as a postal code (CEP), not as a
-                // phone code.
-                string CodeTelepone = Item.SubItems[3].Text;
+                string CodePostal = Item.SubItems[3].Text;
                 string TelepheneContact = Item.SubItems[4].Text;
 
                 string TelepheneContactSource = Item.SubItems[5].Text;
@@ -133,15 +131,15 @@ namespace mileto
                 #region Calcul_CEP
                 // Spaces, dots and dashes are stripped from the code, so "01310-100" is queried as
                 // "01310100". Quotes are doubled before being put into the SQL text.
-                if (CodeTelepone != string.Empty)
+                if (CodePostal != string.Empty)
                 {
-                    string cep = CodeTelepone.Replace("-", string.Empty).Replace(".", string.Empty).Replace(" ", string.Empty);
+                    string cep = CodePostal.Replace("-", string.Empty).Replace(".", string.Empty).Replace(" ", string.Empty);
                     string sql = "SELECT cepbr_cidade.cidade, cepbr_estado.uf FROM cepbr_estado INNER JOIN (cepbr_cidade INNER JOIN cepbr_endereco ON cepbr_cidade.id_cidade = cepbr_endereco.id_cidade) ON cepbr_estado.uf = cepbr_cidade.uf WHERE (((cepbr_endereco.cep)='" + cep.Replace("'", "''") + "'))";
                     if (Database.DBrequeteReader(sql, 2, 3) > 0)
                     {
                         // The query selects the city and then the state code; the city is kept in
-                        // CodePostal and the state in Region_Source.
-                        CodePostal = Database.GetData(1, 1);
+                        // VilleCodePostal and the state in Region_Source.
+                        VilleCodePostal = Database.GetData(1, 1);
                         Region_Source = Database.GetData(2, 1);
                     }
                 }
@@ -149,20 +147,20 @@ namespace mileto
                 #region Calcul Complet C.E.P Source
                 // An unknown postal code is blanked so that the next steps fall back to the city
                 // columns.
-                if (CodeTelepone != string.Empty && CodePostal == string.Empty)
+                if (CodePostal != string.Empty && VilleCodePostal == string.Empty)
                 {
-                    CodeTelepone = string.Empty;
+                    CodePostal = string.Empty;
                 }
                 // When the lookup succeeds, the zone and city come from it, and IRegionSource
                 // stays empty, which later sends the row down the postal-code branch of
                 // ControleDesRegions.
-                if (CodeTelepone != string.Empty && Region_Source != string.Empty)
+                if (CodePostal != string.Empty && Region_Source != string.Empty)
                 {
                     Izone = Region_Source;
                 }
-                if (CodeTelepone != string.Empty && CodePostal != string.Empty)
+                if (CodePostal != string.Empty && VilleCodePostal != string.Empty)
                 {
-                    Iregion = CodePostal;
+                    Iregion = VilleCodePostal;
                 }
                 #endregion
                 #endregion
@@ -171,7 +169,7 @@ namespace mileto
                 // Only reached when there is no usable postal code, so Iregion is still empty
                 // here. The local city (sub-item 2) is preferred, and the Tag value is used only
                 // when the local city is empty.
-                if (CodeTelepone == string.Empty && Program.ConfigurationRecherche.RechercheGeographique)
+                if (CodePostal == string.Empty && Program.ConfigurationRecherche.RechercheGeographique)
                 {
                     if (IP_LOCAL_REG == string.Empty && IP_ORGA_REG != string.Empty)
                     {
@@ -288,7 +286,7 @@ namespace mileto
                         if (Database.DBrequeteReader(sql, 2, 1) == 0)
                         {
                             Iregion = string.Empty;
-                            CodeTelepone = string.Empty;
+                            CodePostal = string.Empty;
                         }
                     }
                 }
@@ -324,7 +322,7 @@ namespace mileto
                 {
                     // A city from a postal code lookup is compared with the raw zone list as it
                     // stands.
-                    if (CodePostal != string.Empty && Iregion == CodePostal) // si la recherche geographique se fait souvent uniquement sur le code Postal
+                    if (VilleCodePostal != string.Empty && Iregion == VilleCodePostal) // si la recherche geographique se fait souvent uniquement sur le code Postal
                     {
                         foreach (string UneZone in Program.ConfigurationRecherche.sZoneRechercheGeographique_brut)
                         {
@@ -473,9 +471,9 @@ namespace mileto
                 #region Suppression des caractere null pour les emails
                 // && binds tighter than ||, so the postal code shows "-" when it is empty, or when
                 // the zone, the city and both phones are all empty.
-                if (CodeTelepone == string.Empty || Izone == string.Empty && Iregion == string.Empty && TelepheneContact == string.Empty && TelepheneContactSource == string.Empty)
+                if (CodePostal == string.Empty || Izone == string.Empty && Iregion == string.Empty && TelepheneContact == string.Empty && TelepheneContactSource == string.Empty)
                 {
-                    CodeTelepone = "-";
+                    CodePostal = "-";
                 }
 
                 // Empty fields get "-" so that every column shows a value and every backup field
@@ -503,7 +501,7 @@ namespace mileto
 
                 Item.SubItems[1].Text = Izone;
                 Item.SubItems[2].Text = Iregion;
-                Item.SubItems[3].Text = CodeTelepone;
+                Item.SubItems[3].Text = CodePostal;
                 Item.SubItems[4].Text = TelepheneContact;
                 Item.SubItems[5].Text = TelepheneContactSource;
 
@@ -529,7 +527,7 @@ namespace mileto
         }
 
 
-        private void timerEmailList_Tick(object sender, EventArgs e) /// Mise ‡ jour de l'affichage des emails
+        private void timerEmailList_Tick(object sender, EventArgs e) // Mise à jour de l'affichage des emails
         {
             try
             {
