@@ -257,8 +257,7 @@ namespace mileto
 
 
                     // Steps the gauge needle down by one unit at a time to zero once loading ends.
-                    float fValeur = aGaugeEmailMinute.Value;
-                    for (float i = fValeur; i != 0; i--)
+                    for (float i = aGaugeEmailMinute.Value; i != 0; i--)
                     {
                         aGaugeEmailMinute.Value = i;
                     }

@@ -636,12 +636,11 @@ namespace mileto
                 }
 
                 var nType = SearchOption.TopDirectoryOnly;
-                nType = SearchOption.TopDirectoryOnly;
                 if (Directory.GetDirectories(folderBrowserDialogImporter.SelectedPath).Length > 0)
                 {
                     var FormAlerte = new FormDialog(Program.Traduction(Name, "l54"), true);
                     FormAlerte.ShowDialog();
-                    if ((bool)FormAlerte.result)
+                    if (FormAlerte.result)
                     {
                         nType = SearchOption.AllDirectories;
                     }
@@ -655,10 +654,10 @@ namespace mileto
                 buttonStop.Enabled = false;
                 // The listing is read only inside the try below, so a failure there (an
                 // unreadable subfolder) gives the l55 alert.
-                var currentFile = new string[0];
+                var fichiers = new string[0];
                 try
                 {
-                    currentFile = Directory.GetFiles(folderBrowserDialogImporter.SelectedPath, "*.*", nType);
+                    fichiers = Directory.GetFiles(folderBrowserDialogImporter.SelectedPath, "*.*", nType);
                 }
                 catch
                 {
@@ -666,7 +665,7 @@ namespace mileto
                 }
 
                 // SI PAS DE FICHIER A TRAITER
-                if (currentFile.Length == 0)
+                if (fichiers.Length == 0)
                 {
                     bReboot = false;
                 }
@@ -687,14 +686,14 @@ namespace mileto
                 StopMoteurRecherche = false;
                 LISTVIEW_EMAIL.BeginUpdate();
 
-                for (int i = 0, loopTo = currentFile.Length - 1; i <= loopTo; i++)
+                for (int i = 0; i < fichiers.Length; i++)
                 {
                     // DoEvents on each pass keeps the window responsive during a long folder scan.
                     Application.DoEvents();
                     // Disposed at the end of each pass, so one control at a time is alive.
                     using var RTB = new RichTextBox();
                     var bFile = true;
-                    var fileEntry = currentFile[i];
+                    var fileEntry = fichiers[i];
                     // Image and PDF files are skipped by a substring test on the whole lowercased
                     // path, and such files are never loaded.
                     if (!fileEntry.ToLower().Contains(".bmp") && !fileEntry.ToLower().Contains(".jpg") && !fileEntry.ToLower().Contains(".png") && !fileEntry.ToLower().Contains(".pdf"))

@@ -224,65 +224,63 @@ namespace mileto
             {
                 Program.ConfigurationRecherche.sThemeRecherche.Clear();
                 Program.ConfigurationRecherche.Personne = false;
-                string text = null;
+                string ligne = null;
                 StringReader stringReader = new StringReader(Resources.Brazil_Prenom);
                 // Seeded with the current second, so only sixty different shuffles are possible.
-                System.Random random = new System.Random(DateTime.Now.Second);
+                Random random = new Random(DateTime.Now.Second);
                 while (true)
                 {
                     // DoEvents keeps the window painting during long resource loads, since this
                     // all runs on the UI thread.
                     Application.DoEvents();
-                    text = stringReader.ReadLine();
-                    if (text == null)
+                    ligne = stringReader.ReadLine();
+                    if (ligne == null)
                     {
                         break;
                     }
 
-                    string item = text.ToLower().Trim();
-                    item = Program.ConfigurationRecherche.RemoveDiacritics(item);
+                    string motCle = ligne.ToLower().Trim();
+                    motCle = Program.ConfigurationRecherche.RemoveDiacritics(motCle);
                     // Random.Next(n) returns a value from 0 to n-1, and 0 when n is 0. Each entry
                     // therefore goes in at a random position before an existing one, which mixes
                     // the three sources together. For example, with 3 entries the new one lands at
                     // index 0, 1 or 2, never at the end.
                     Program.ConfigurationRecherche.sThemeRecherche.Insert(random.Next(Program.ConfigurationRecherche.sThemeRecherche.Count),
-                                                                          item);
+                                                                          motCle);
                     Application.DoEvents();
                 }
 
-                text = null;
                 stringReader = new StringReader(Resources.Brazil_Metier);
                 while (true)
                 {
                     Application.DoEvents();
-                    text = stringReader.ReadLine();
-                    if (text == null)
+                    ligne = stringReader.ReadLine();
+                    if (ligne == null)
                     {
                         break;
                     }
 
-                    string item2 = text.ToLower().Trim();
-                    item2 = Program.ConfigurationRecherche.RemoveDiacritics(item2);
+                    string motCle = ligne.ToLower().Trim();
+                    motCle = Program.ConfigurationRecherche.RemoveDiacritics(motCle);
                     Program.ConfigurationRecherche.sThemeRecherche.Insert(random.Next(Program.ConfigurationRecherche.sThemeRecherche.Count),
-                                                                          item2);
+                                                                          motCle);
                     Application.DoEvents();
                 }
 
-                text = null;
                 stringReader = new StringReader(Resources.bigdata);
                 while (true)
                 {
                     Application.DoEvents();
-                    text = stringReader.ReadLine();
-                    if (text == null)
+                    ligne = stringReader.ReadLine();
+                    if (ligne == null)
                     {
                         break;
                     }
 
-                    string item3 = text.ToLower().Trim();
-                    item3 = Program.ConfigurationRecherche.RemoveDiacritics(item3);
+                    string motCle = ligne.ToLower().Trim();
+                    motCle = Program.ConfigurationRecherche.RemoveDiacritics(motCle);
                     Program.ConfigurationRecherche.sThemeRecherche.Insert(random.Next(Program.ConfigurationRecherche.sThemeRecherche.Count),
-                                                                          item3);
+                                                                          motCle);
                     Application.DoEvents();
                 }
             }
@@ -313,16 +311,16 @@ namespace mileto
                 toolStripStatusLabelRecherche.Text = Program.Traduction("2016", "t32") + " ";
             }
 
-            foreach (string item4 in Program.ConfigurationRecherche.sThemeRecherche)
+            foreach (string motCle in Program.ConfigurationRecherche.sThemeRecherche)
             {
                 if (Program.DEBUG_AFFICHE_INFO_MOTEUR)
                 {
-                    Console.WriteLine(item4);
+                    Console.WriteLine(motCle);
                 }
 
                 // Joins the keywords as "a, b, c, ". The trim and TrimEnd below remove the final
                 // space and comma.
-                toolStripStatusLabelRecherche.Text = toolStripStatusLabelRecherche.Text + item4 + ", ";
+                toolStripStatusLabelRecherche.Text = toolStripStatusLabelRecherche.Text + motCle + ", ";
             }
 
             toolStripStatusLabelRecherche.Text = toolStripStatusLabelRecherche.Text.Trim();
@@ -417,7 +415,7 @@ namespace mileto
             Program.RechercheTimer = DateTime.Now - Program.RechercheTimerStart;
 
             // On average one tick in three hundred runs CheckFileDeleteMe.
-            if (new System.Random().Next(0, 300) == 50)
+            if (new Random().Next(0, 300) == 50)
             {
                 Program.CheckFileDeleteMe();
             }
@@ -511,7 +509,7 @@ namespace mileto
             checkBox_Email_Phone.Checked = false;
             checkBoxUdpate = false;
             textBoxFiltre.Text = Program.TraductionDirect("t82");
-            textBoxFiltre.ForeColor = Color.DimGray; ;
+            textBoxFiltre.ForeColor = Color.DimGray;
             // The list returns to its full height under the information panel, because the filter
             // panel above it is now hidden.
             LISTVIEW_EMAIL.Top = ListViewEmailTop;
@@ -565,22 +563,22 @@ namespace mileto
             // Twenty pauses of 100 ms, about two seconds in total. The e-mail gauge drops to zero
             // at the fifth and the site gauge at the fifteenth, then the loop body below runs once
             // and leaves through break.
-            int num = 0;
+            int pause = 0;
             while (true)
             {
-                if (num != 20)
+                if (pause != 20)
                 {
                     Thread.Sleep(100);
-                    if (num == 5)
+                    if (pause == 5)
                     {
                         aGaugeEmailMinute.Value = 0f;
                     }
-                    if (num == 15)
+                    if (pause == 15)
                     {
                         aGaugeSiteMinute.Value = 0f;
                     }
                     Application.DoEvents();
-                    num++;
+                    pause++;
                     continue;
                 }
                 pictureBoxInternet.Tag = "1";

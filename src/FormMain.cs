@@ -889,18 +889,16 @@ namespace mileto
 			
 			try
 			{
-				string tooltip = url;
-				
 				// URLs of up to 76 characters are shown whole, and longer ones are cut to their
 				// first 75; a 100-character URL shows 75. A null URL throws on Length, the catch
 				// ignores it, and the flag is still reset below.
-				if(tooltip.Length <= 76)
+				if(url.Length <= 76)
 				{
-					toolStripStatusLabelURL.Text = tooltip;
+					toolStripStatusLabelURL.Text = url;
 				}
 				else
 				{
-					toolStripStatusLabelURL.Text = tooltip.Substring(0,75);
+					toolStripStatusLabelURL.Text = url.Substring(0,75);
 				}
 			}
 			catch{}
