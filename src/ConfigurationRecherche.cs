@@ -296,8 +296,7 @@ namespace mileto
             // same length as the input. Unlike Formate_Mot_Cle, it does not lowercase or touch
             // punctuation.
             StringBuilder sb = new StringBuilder();
-            char[] array = inputString.ToCharArray();
-            foreach (char c in array)
+            foreach (char c in inputString)
             {
                 if (c == 228 || c == 225 || c == 224 || c == 226 || c == 227 || c == 229)
                     sb.Append('a');
@@ -320,8 +319,7 @@ namespace mileto
 
             }
 
-            string modifiedString = sb.ToString();
-            return modifiedString;
+            return sb.ToString();
         }
 
         #endregion

@@ -400,7 +400,7 @@ namespace mileto
 
 
             //Email base de donné
-            string consonne2 = "aeiouybcdfghjklmnpqrstvwxz0123456789";
+            string lettres_chiffres = "aeiouybcdfghjklmnpqrstvwxz0123456789";
             string peudd_voyelle = "uykqvwxz";
             string reper_deux_fois = "0123456789aeiouybcdfghjklmnpqrstvwxz";
             bool fausse = false;
@@ -409,7 +409,7 @@ namespace mileto
             // address, for example "pedroo".
             if (email_split.Length <= 7)
             {
-                foreach (char c in consonne2)
+                foreach (char c in lettres_chiffres)
                 {
                     string x = c.ToString() + c.ToString();
                     if (email_split.Contains(x))

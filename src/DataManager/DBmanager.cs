@@ -159,8 +159,7 @@ namespace DataManager
                 OleDbCommand DBcommand = new OleDbCommand(requete, DBconnexion);
                 // ExecuteNonQuery gives the number of affected rows, which is what is returned; a
                 // failure returns 0.
-                int id = DBcommand.ExecuteNonQuery();
-                return (id);
+                return DBcommand.ExecuteNonQuery();
             }
             catch (Exception ex)
             {
@@ -178,8 +177,7 @@ namespace DataManager
             try
             {
                 OleDbCommand DBcommand = new OleDbCommand(requete, DBconnexion);
-                int id = DBcommand.ExecuteNonQuery();
-                return (id);
+                return DBcommand.ExecuteNonQuery();
             }
             catch (Exception ex)
             {
