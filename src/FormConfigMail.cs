@@ -14,7 +14,7 @@ namespace mileto
         private readonly TextBox textBoxServeur = new TextBox { Width = 260 };
         private readonly NumericUpDown port = new NumericUpDown { Minimum = 1, Maximum = 65535 };
         private readonly CheckBox checkBoxSsl = new CheckBox { AutoSize = true };
-        private readonly TextBox[] textBoxes = new TextBox[4];
+        private readonly TextBox[] textBoxes = new TextBox[cles.Length];
         private readonly IniReader ini = new IniReader(Program.sConfigFile);
 
         public FormConfigMail() : base("FormConfigMail", 9)

@@ -30,8 +30,8 @@ namespace mileto
             Padding = new Padding(12);
 
             Label label = new Label { Text = message, Dock = DockStyle.Fill };
-            Size texte = TextRenderer.MeasureText(message, Font, new Size(460, 0), TextFormatFlags.WordBreak);
-            ClientSize = new Size(Math.Max(texte.Width, 300) + 24, texte.Height + 80);
+            Size taille = TextRenderer.MeasureText(message, Font, new Size(460, 0), TextFormatFlags.WordBreak);
+            ClientSize = new Size(Math.Max(taille.Width, 300) + 24, taille.Height + 80);
             panelBoutons.FlowDirection = FlowDirection.RightToLeft;
             panelBoutons.Height = 36;
             panelBoutons.Dock = DockStyle.Bottom;

@@ -13,7 +13,7 @@ namespace mileto
         private static readonly string[] codes = { "TAB", "TXT", "SEPARATOR", "SOFT" };
         public string Export_Format = string.Empty;
         public string Export_Selection = string.Empty;
-        internal readonly RadioButton[] formats = new RadioButton[4];
+        internal readonly RadioButton[] formats = new RadioButton[codes.Length];
         internal readonly RadioButton radioTout = new RadioButton { AutoSize = true, Checked = true };
         internal readonly RadioButton radioSelection = new RadioButton { AutoSize = true };
 

@@ -96,23 +96,23 @@ namespace ComponentOwl.BetterListView
 	/// <summary>Items of a control, of a group, or a free-standing list (no owner).</summary>
 	public class BetterListViewItemCollection : IEnumerable<BetterListViewItem>
 	{
-		internal readonly List<BetterListViewItem> L = new List<BetterListViewItem>();
+		internal readonly List<BetterListViewItem> list = new List<BetterListViewItem>();
 		readonly BetterListView lv;
 		readonly BetterListViewGroup grp;
 
 		public BetterListViewItemCollection() { }
 		internal BetterListViewItemCollection(BetterListView owner, BetterListViewGroup group) { lv = owner; grp = group; }
 
-		public int Count => L.Count;
-		public BetterListViewItem this[int index] => L[index];
-		public bool ContainsKey(string name) => L.Exists(i => i.Name == name);
-		public void Add(BetterListViewItem item) => Put(L.Count, item, false);
+		public int Count => list.Count;
+		public BetterListViewItem this[int index] => list[index];
+		public bool ContainsKey(string name) => list.Exists(i => i.Name == name);
+		public void Add(BetterListViewItem item) => Put(list.Count, item, false);
 		public void Insert(int index, BetterListViewItem item) => Put(index, item, true);
 		public void AddRange(IEnumerable<BetterListViewItem> items) { foreach (var i in items.ToList()) Add(i); }
 		public void RemoveRange(IEnumerable<BetterListViewItem> items) { foreach (var i in items.ToList()) Remove(i); }
-		public void Remove(BetterListViewItem item) { int i = L.IndexOf(item); if (i >= 0) RemoveAt(i); }
-		public void Clear() { while (L.Count > 0) RemoveAt(L.Count - 1); }
-		public IEnumerator<BetterListViewItem> GetEnumerator() => L.ToList().GetEnumerator();
+		public void Remove(BetterListViewItem item) { int i = list.IndexOf(item); if (i >= 0) RemoveAt(i); }
+		public void Clear() { while (list.Count > 0) RemoveAt(list.Count - 1); }
+		public IEnumerator<BetterListViewItem> GetEnumerator() => list.ToList().GetEnumerator();
 		IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
 
 		void Put(int index, BetterListViewItem item, bool front)
@@ -121,13 +121,13 @@ namespace ComponentOwl.BetterListView
 			{
 				if (item.group != null)
 				{
-					var old = item.group.Items.L;
+					var old = item.group.Items.list;
 					int at = old.IndexOf(item);
 					old.RemoveAt(at);
-					if (old == L && at < index) index--;
+					if (old == list && at < index) index--;
 				}
 				item.group = grp;
-				L.Insert(index, item);
+				list.Insert(index, item);
 				var v = grp.ListView;
 				if (v != null && item.ListView != v) v.Items.Put(front ? 0 : v.Items.Count, item, front);
 			}
@@ -136,16 +136,16 @@ namespace ComponentOwl.BetterListView
 				if (item.ListView == lv) return;
 				item.ListView?.Items.Remove(item);
 				item.ListView = lv;
-				L.Insert(index, item);
+				list.Insert(index, item);
 			}
-			else L.Insert(index, item);
+			else list.Insert(index, item);
 			Changed();
 		}
 
 		public void RemoveAt(int index)
 		{
-			var item = L[index];
-			L.RemoveAt(index);
+			var item = list[index];
+			list.RemoveAt(index);
 			if (grp != null) item.group = null;
 			else if (lv != null)
 			{
@@ -215,8 +215,8 @@ namespace ComponentOwl.BetterListView
 		public BetterListViewItemCollection Items { get; }
 		public BetterListViewGroupCollection Groups { get; }
 		public List<BetterListViewColumnHeader> Columns { get; } = new List<BetterListViewColumnHeader>();
-		public BetterListViewSelectedItemCollection SelectedItems => new BetterListViewSelectedItemCollection(Items.L.Where(i => i.Selected));
-		public List<BetterListViewItem> CheckedItems => Items.L.Where(i => i.Checked).ToList();
+		public BetterListViewSelectedItemCollection SelectedItems => new BetterListViewSelectedItemCollection(Items.list.Where(i => i.Selected));
+		public List<BetterListViewItem> CheckedItems => Items.list.Where(i => i.Checked).ToList();
 		public ImageList ImageListColumns { get; set; }
 		public BetterListViewCheckBoxes CheckBoxes { get; set; }
 		public BetterListViewColumnReorderMode ColumnReorderMode { get; set; }
@@ -245,14 +245,14 @@ namespace ComponentOwl.BetterListView
 		int Visible => Math.Max(1, (ClientSize.Height - HeadH) / RowH);
 
 		// Rows in display order: each group header followed by its rows (if expanded), then rows of no group.
-		void Layout2()
+		void BuildRows()
 		{
 			if (!dirty) return;
 			dirty = false;
 			rows.Clear();
 			var byGroup = Groups.ToDictionary(g => g, g => new List<BetterListViewItem>());
 			var free = new List<BetterListViewItem>();
-			foreach (var i in Items.L)
+			foreach (var i in Items.list)
 			{
 				if (ShowGroups && i.group != null && byGroup.TryGetValue(i.group, out var l)) l.Add(i); else free.Add(i);
 			}
@@ -272,7 +272,7 @@ namespace ComponentOwl.BetterListView
 
 		protected override void OnPaint(PaintEventArgs e)
 		{
-			Layout2();
+			BuildRows();
 			var g = e.Graphics;
 			g.Clear(BackColor);
 			if (boldFont == null || boldFont.Size != Font.Size) boldFont = new Font(Font, FontStyle.Bold);
@@ -338,14 +338,14 @@ namespace ComponentOwl.BetterListView
 
 		protected override void OnMouseWheel(MouseEventArgs e)
 		{
-			Layout2();
+			BuildRows();
 			bar.Value = Math.Max(0, Math.Min(Math.Max(0, rows.Count - Visible), bar.Value - e.Delta / 40));
 		}
 
 		protected override void OnMouseDown(MouseEventArgs e)
 		{
 			Focus();
-			Layout2();
+			BuildRows();
 			int n = e.Y < HeadH ? -1 : bar.Value + (e.Y - HeadH) / RowH;
 			object row = n >= 0 && n < rows.Count ? rows[n] : null;
 			if (row is BetterListViewGroup grp)
@@ -365,11 +365,11 @@ namespace ComponentOwl.BetterListView
 				else if (e.Button == MouseButtons.Left || !it.Selected)
 				{
 					// A right click on an unselected row selects it alone before the context menu opens.
-					foreach (var i in Items.L) i.Selected = i == it;
+					foreach (var i in Items.list) i.Selected = i == it;
 					anchor = it;
 				}
 			}
-			else if (e.Button == MouseButtons.Left && e.Y >= HeadH) foreach (var i in Items.L) i.Selected = false;
+			else if (e.Button == MouseButtons.Left && e.Y >= HeadH) foreach (var i in Items.list) i.Selected = false;
 			base.OnMouseDown(e);
 		}
 	}
