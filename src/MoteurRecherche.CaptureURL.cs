@@ -57,10 +57,9 @@ namespace mileto
                 // a page whose links were all already known.
                 int compte = 0;
 
-                string expressionreguliere = EXPRESSION_REGULIERE_URL;
                 // IgnoreCase lets the shared pattern match addresses in any letter case. The same
                 // pattern is used by the Yahoo method.
-                Regex regex = new Regex(expressionreguliere, RegexOptions.IgnoreCase);
+                Regex regex = new Regex(EXPRESSION_REGULIERE_URL, RegexOptions.IgnoreCase);
                 Match MATCH = regex.Match(Contenu);
                 // Per-page list of kept URLs, rebuilt on every call. BING_URL, by contrast, keeps
                 // its contents across calls.
@@ -424,8 +423,7 @@ namespace mileto
                                 // exception is swallowed and that URL adds nothing to the
                                 // blacklist.
                                 Uri myUri = new Uri(itemURL);
-                                string hostParts = myUri.DnsSafeHost;
-                                Liste_URL_BlackList.Add(hostParts);
+                                Liste_URL_BlackList.Add(myUri.DnsSafeHost);
                             }
                             catch { }
                         }
@@ -495,8 +493,7 @@ namespace mileto
                 }
                 StringCollection StringCollection_URL = new StringCollection();
 
-                string expressionreguliere = EXPRESSION_REGULIERE_URL;
-                Regex regex = new Regex(expressionreguliere, RegexOptions.IgnoreCase);
+                Regex regex = new Regex(EXPRESSION_REGULIERE_URL, RegexOptions.IgnoreCase);
                 Match MATCH = regex.Match(Contenu);
                 while (MATCH.Success)
                 {
@@ -815,8 +812,7 @@ namespace mileto
                                     // The rejected host goes to Liste_URL_BlackList. An address
                                     // Uri cannot parse is skipped silently.
                                     Uri myUri = new Uri(itemURL);
-                                    string hostParts = myUri.DnsSafeHost;
-                                    Liste_URL_BlackList.Add(hostParts);
+                                    Liste_URL_BlackList.Add(myUri.DnsSafeHost);
                                 }
                                 catch { }
                             }

@@ -204,9 +204,7 @@ namespace mileto
                 // in the branches is replaced with its base letter, and every other character
                 // passes through.
                 System.Text.StringBuilder Resultat_Filtration = new System.Text.StringBuilder();
-                char[] Conv = PAGE_HTML_BRUT.ToCharArray();
-
-                foreach (char ch in Conv)
+                foreach (char ch in PAGE_HTML_BRUT)
                 {
                     // Each branch compares the character's code against a fixed set and appends
                     // the plain letter named in that branch. A character that matches none is
@@ -858,11 +856,9 @@ namespace mileto
                 PAGE_HTML_BRUT = PAGE_HTML_BRUT.ToLower();
 
                 System.Text.StringBuilder Resultat_Filtration = new System.Text.StringBuilder();
-                char[] Conv = PAGE_HTML_BRUT.ToCharArray();
-
                 // Per-character fold over the lowercased page; the StringBuilder collects exactly
                 // one output character per input character.
-                foreach (char ch in Conv)
+                foreach (char ch in PAGE_HTML_BRUT)
                 {
                     if (ch == 228 || ch == 225 || ch == 224 || ch == 226 || ch == 227 || ch == 229)
                     {

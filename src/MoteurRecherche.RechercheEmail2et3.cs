@@ -11,20 +11,20 @@ namespace mileto
     {
         private void RechercheEmail2()
         {           
-            int moteur = 2;
-            string Enoncé = string.Empty;
+            int index = 2;
+            string url = string.Empty;
             try
             {
                 if (Liste_URL_BING.Count == 0 && Liste_URL_YAHOO.Count == 0 && Liste_URL_GOOGLE.Count == 0)
                 {
-                    RechercheBuzy[moteur] = false;
+                    RechercheBuzy[index] = false;
                     return;
                 }
 
                 //choisir le moteur de recherche
                 string info = string.Empty;
                 string cible = string.Empty;
-                string distributeur = string.Empty;
+                string moteur = string.Empty;
 
                 int aleatoire = ALEATOIRE.Next(3);
 
@@ -32,46 +32,46 @@ namespace mileto
                 {
                     if (Liste_URL_BING.Count == 0)
                     {
-                        RechercheBuzy[moteur] = false;
+                        RechercheBuzy[index] = false;
                         return;
                     }
-                    distributeur = "BING"; 
+                    moteur = "BING"; 
                     string element = Liste_URL_BING[0];
                     Liste_URL_BING.Remove(element);
                     if (Program.DEBUG_AFFICHE_INFO_MOTEUR) Program.FormMain.listBoxUrlRechercheBing.Items.Remove(element);
                     info = element.Split('|')[0];
                     cible = element.Split('|')[1];
-                    Enoncé = element.Split('|')[2];
+                    url = element.Split('|')[2];
                 }
                 if (aleatoire == 1)
                 {
                     if (Liste_URL_YAHOO.Count == 0)
                     {
-                        RechercheBuzy[moteur] = false;
+                        RechercheBuzy[index] = false;
                         return;
                     }
-                    distributeur = "YAHOO"; 
+                    moteur = "YAHOO"; 
                     string element = Liste_URL_YAHOO[0];
                     Liste_URL_YAHOO.Remove(element);
                     if (Program.DEBUG_AFFICHE_INFO_MOTEUR) Program.FormMain.listBoxUrlRechercheYahoo.Items.Remove(element);
                     info = element.Split('|')[0];
                     cible = element.Split('|')[1];
-                    Enoncé = element.Split('|')[2];
+                    url = element.Split('|')[2];
                 }
                 if (aleatoire == 2)
                 {
                     if (Liste_URL_GOOGLE.Count == 0)
                     {
-                        RechercheBuzy[moteur] = false;
+                        RechercheBuzy[index] = false;
                         return;
                     }
-                    distributeur = "GOOGLE"; 
+                    moteur = "GOOGLE"; 
                     string element = Liste_URL_GOOGLE[0];
                     Liste_URL_GOOGLE.Remove(element);
                     if (Program.DEBUG_AFFICHE_INFO_MOTEUR) Program.FormMain.listBoxUrlRechercheGoogle.Items.Remove(element);
                     info = element.Split('|')[0];
                     cible = element.Split('|')[1];
-                    Enoncé = element.Split('|')[2];
+                    url = element.Split('|')[2];
                 }
 
                 string source = string.Empty;
@@ -84,12 +84,12 @@ namespace mileto
 
                     client.Headers.Add("user-agent", "Mozilla/5.0 (Windows NT 6.1; Win64; x64; rv:47.0) Gecko/20100101 Firefox/47.0");
 
-                    byte[] buffer = client.DownloadData(new System.Uri(Enoncé));
+                    byte[] buffer = client.DownloadData(new System.Uri(url));
 
                     if (buffer.Length > REFUS_TAILLE_URL) 
                     {
-                        if (Program.DEBUG_AFFICHE_INFO_MOTEUR) System.Console.WriteLine("[URL TROP LONGUE: " + Enoncé);
-                        RechercheBuzy[moteur] = false;
+                        if (Program.DEBUG_AFFICHE_INFO_MOTEUR) System.Console.WriteLine("[URL TROP LONGUE: " + url);
+                        RechercheBuzy[index] = false;
                         return;
                     }
 
@@ -100,8 +100,8 @@ namespace mileto
                 }
                 catch
                 {
-                    if (Program.DEBUG_AFFICHE_INFO_MOTEUR) System.Console.WriteLine("[ECHEC CHARGEMENT: " + Enoncé);
-                    RechercheBuzy[moteur] = false;
+                    if (Program.DEBUG_AFFICHE_INFO_MOTEUR) System.Console.WriteLine("[ECHEC CHARGEMENT: " + url);
+                    RechercheBuzy[index] = false;
                     return;
                 }
 
@@ -114,50 +114,47 @@ namespace mileto
 
                 System.Text.StringBuilder build = new System.Text.StringBuilder();
 
-                char[] charsLine = source.ToCharArray();
-
-                foreach (
-                    char consony in charsLine )
+                foreach (char c in source)
                 {
-                    if (consony == 228 || consony == 225 || consony == 224 || consony == 226 || consony == 227 || consony == 229)
+                    if (c == 228 || c == 225 || c == 224 || c == 226 || c == 227 || c == 229)
                     {
                         build.Append('a');
                     }
-                    else if (consony == 233 || consony == 232 || consony == 234 || consony == 235)
+                    else if (c == 233 || c == 232 || c == 234 || c == 235)
                     {
                         build.Append('e');
                     }
-                    else if (consony == 236 || consony == 237 || consony == 239 || consony == 238)
+                    else if (c == 236 || c == 237 || c == 239 || c == 238)
                     {
                         build.Append('i');
                     }
-                    else if (consony == 242 || consony == 243 || consony == 244 || consony == 246 || consony == 245)
+                    else if (c == 242 || c == 243 || c == 244 || c == 246 || c == 245)
                     {
                         build.Append('o');
                     }
-                    else if (consony == 249 || consony == 250 || consony == 252 || consony == 251)
+                    else if (c == 249 || c == 250 || c == 252 || c == 251)
                     {
                         build.Append('u');
                     }
-                    else if (consony == 255 || consony == 253)
+                    else if (c == 255 || c == 253)
                     {
                         build.Append('y');
                     }
-                    else if (consony == 231)
+                    else if (c == 231)
                     {
                         build.Append('c');
                     }
-                    else if (consony == 241)
+                    else if (c == 241)
                     {
                         build.Append('n');
                     }
-                    else if (consony == 10)
+                    else if (c == 10)
                     {
                         build.Append(' ');
                     }
                     else
                     {
-                        build.Append(consony);
+                        build.Append(c);
                     }
                 }
 
@@ -336,44 +333,44 @@ namespace mileto
                 {
                     if (source.Contains("@"))
                     {
-                        Enoncé = titre + "|" + info + "|" + cible + "|" + header + "|" + pertinence.ToString() + "|" + Enoncé + "|" + header_Chaine;
-                        if (moteur == 1) { CaptureMail1(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 2) { CaptureMail2(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 3) { CaptureMail3(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 4) { CaptureMail4(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 5) { CaptureMail5(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 6) { CaptureMail6(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 7) { CaptureMail7(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 8) { CaptureMail8(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 9) { CaptureMail9(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 10) { CaptureMail10(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 11) { CaptureMail11(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 12) { CaptureMail12(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 13) { CaptureMail13(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 14) { CaptureMail14(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 15) { CaptureMail15(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 16) { CaptureMail16(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 17) { CaptureMail17(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 18) { CaptureMail18(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 19) { CaptureMail19(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 20) { CaptureMail20(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 21) { CaptureMail21(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 22) { CaptureMail22(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 23) { CaptureMail23(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 24) { CaptureMail24(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 25) { CaptureMail25(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 26) { CaptureMail26(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 27) { CaptureMail27(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 28) { CaptureMail28(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 29) { CaptureMail29(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 30) { CaptureMail30(source, Enoncé, distributeur, moteur); return; }
+                        url = titre + "|" + info + "|" + cible + "|" + header + "|" + pertinence.ToString() + "|" + url + "|" + header_Chaine;
+                        if (index == 1) { CaptureMail1(source, url, moteur, index); return; }
+                        if (index == 2) { CaptureMail2(source, url, moteur, index); return; }
+                        if (index == 3) { CaptureMail3(source, url, moteur, index); return; }
+                        if (index == 4) { CaptureMail4(source, url, moteur, index); return; }
+                        if (index == 5) { CaptureMail5(source, url, moteur, index); return; }
+                        if (index == 6) { CaptureMail6(source, url, moteur, index); return; }
+                        if (index == 7) { CaptureMail7(source, url, moteur, index); return; }
+                        if (index == 8) { CaptureMail8(source, url, moteur, index); return; }
+                        if (index == 9) { CaptureMail9(source, url, moteur, index); return; }
+                        if (index == 10) { CaptureMail10(source, url, moteur, index); return; }
+                        if (index == 11) { CaptureMail11(source, url, moteur, index); return; }
+                        if (index == 12) { CaptureMail12(source, url, moteur, index); return; }
+                        if (index == 13) { CaptureMail13(source, url, moteur, index); return; }
+                        if (index == 14) { CaptureMail14(source, url, moteur, index); return; }
+                        if (index == 15) { CaptureMail15(source, url, moteur, index); return; }
+                        if (index == 16) { CaptureMail16(source, url, moteur, index); return; }
+                        if (index == 17) { CaptureMail17(source, url, moteur, index); return; }
+                        if (index == 18) { CaptureMail18(source, url, moteur, index); return; }
+                        if (index == 19) { CaptureMail19(source, url, moteur, index); return; }
+                        if (index == 20) { CaptureMail20(source, url, moteur, index); return; }
+                        if (index == 21) { CaptureMail21(source, url, moteur, index); return; }
+                        if (index == 22) { CaptureMail22(source, url, moteur, index); return; }
+                        if (index == 23) { CaptureMail23(source, url, moteur, index); return; }
+                        if (index == 24) { CaptureMail24(source, url, moteur, index); return; }
+                        if (index == 25) { CaptureMail25(source, url, moteur, index); return; }
+                        if (index == 26) { CaptureMail26(source, url, moteur, index); return; }
+                        if (index == 27) { CaptureMail27(source, url, moteur, index); return; }
+                        if (index == 28) { CaptureMail28(source, url, moteur, index); return; }
+                        if (index == 29) { CaptureMail29(source, url, moteur, index); return; }
+                        if (index == 30) { CaptureMail30(source, url, moteur, index); return; }
                     }
                     else
                     {
                         string NomDeDomaine = string.Empty;
                         try
                         {
-                            System.Uri myUri = new System.Uri(Enoncé);
+                            System.Uri myUri = new System.Uri(url);
                             NomDeDomaine = myUri.DnsSafeHost;
                             Liste_URL_BlackList.Add(NomDeDomaine);
                         }
@@ -403,28 +400,28 @@ namespace mileto
             }
             catch (Exception ex)
             {
-                System.Console.WriteLine("[ERREUR RechercheEmail" + moteur.ToString() + "] " + Enoncé + " - " + ex.Message + "\r\n");
-                RechercheBuzy[moteur] = false;
+                System.Console.WriteLine("[ERREUR RechercheEmail" + index.ToString() + "] " + url + " - " + ex.Message + "\r\n");
+                RechercheBuzy[index] = false;
             }
-            RechercheBuzy[moteur] = false;
+            RechercheBuzy[index] = false;
         }
 
         private void RechercheEmail3()
         {           
-            int moteur = 3;
-            string Enoncé = string.Empty;
+            int index = 3;
+            string url = string.Empty;
             try
             {
                 if (Liste_URL_BING.Count == 0 && Liste_URL_YAHOO.Count == 0 && Liste_URL_GOOGLE.Count == 0)
                 {
-                    RechercheBuzy[moteur] = false;
+                    RechercheBuzy[index] = false;
                     return;
                 }
 
                 //choisir le moteur de recherche
                 string info = string.Empty;
                 string cible = string.Empty;
-                string distributeur = string.Empty;
+                string moteur = string.Empty;
 
                 int aleatoire = ALEATOIRE.Next(3);
 
@@ -432,46 +429,46 @@ namespace mileto
                 {
                     if (Liste_URL_BING.Count == 0)
                     {
-                        RechercheBuzy[moteur] = false;
+                        RechercheBuzy[index] = false;
                         return;
                     }
-                    distributeur = "BING"; 
+                    moteur = "BING"; 
                     string element = Liste_URL_BING[0];
                     Liste_URL_BING.Remove(element);
                     if (Program.DEBUG_AFFICHE_INFO_MOTEUR) Program.FormMain.listBoxUrlRechercheBing.Items.Remove(element);
                     info = element.Split('|')[0];
                     cible = element.Split('|')[1];
-                    Enoncé = element.Split('|')[2];
+                    url = element.Split('|')[2];
                 }
                 if (aleatoire == 1)
                 {
                     if (Liste_URL_YAHOO.Count == 0)
                     {
-                        RechercheBuzy[moteur] = false;
+                        RechercheBuzy[index] = false;
                         return;
                     }
-                    distributeur = "YAHOO"; 
+                    moteur = "YAHOO"; 
                     string element = Liste_URL_YAHOO[0];
                     Liste_URL_YAHOO.Remove(element);
                     if (Program.DEBUG_AFFICHE_INFO_MOTEUR) Program.FormMain.listBoxUrlRechercheYahoo.Items.Remove(element);
                     info = element.Split('|')[0];
                     cible = element.Split('|')[1];
-                    Enoncé = element.Split('|')[2];
+                    url = element.Split('|')[2];
                 }
                 if (aleatoire == 2)
                 {
                     if (Liste_URL_GOOGLE.Count == 0)
                     {
-                        RechercheBuzy[moteur] = false;
+                        RechercheBuzy[index] = false;
                         return;
                     }
-                    distributeur = "GOOGLE"; 
+                    moteur = "GOOGLE"; 
                     string element = Liste_URL_GOOGLE[0];
                     Liste_URL_GOOGLE.Remove(element);
                     if (Program.DEBUG_AFFICHE_INFO_MOTEUR) Program.FormMain.listBoxUrlRechercheGoogle.Items.Remove(element);
                     info = element.Split('|')[0];
                     cible = element.Split('|')[1];
-                    Enoncé = element.Split('|')[2];
+                    url = element.Split('|')[2];
                 }
 
                 string source = string.Empty;
@@ -484,12 +481,12 @@ namespace mileto
 
                     client.Headers.Add("user-agent", "Mozilla/5.0 (Windows NT 6.1; Win64; x64; rv:47.0) Gecko/20100101 Firefox/47.0");
 
-                    byte[] buffer = client.DownloadData(new System.Uri(Enoncé));
+                    byte[] buffer = client.DownloadData(new System.Uri(url));
 
                     if (buffer.Length > REFUS_TAILLE_URL) 
                     {
-                        if (Program.DEBUG_AFFICHE_INFO_MOTEUR) System.Console.WriteLine("[URL TROP LONGUE: " + Enoncé);
-                        RechercheBuzy[moteur] = false;
+                        if (Program.DEBUG_AFFICHE_INFO_MOTEUR) System.Console.WriteLine("[URL TROP LONGUE: " + url);
+                        RechercheBuzy[index] = false;
                         return;
                     }
 
@@ -500,8 +497,8 @@ namespace mileto
                 }
                 catch
                 {
-                    if (Program.DEBUG_AFFICHE_INFO_MOTEUR) System.Console.WriteLine("[ECHEC CHARGEMENT: " + Enoncé);
-                    RechercheBuzy[moteur] = false;
+                    if (Program.DEBUG_AFFICHE_INFO_MOTEUR) System.Console.WriteLine("[ECHEC CHARGEMENT: " + url);
+                    RechercheBuzy[index] = false;
                     return;
                 }
 
@@ -514,50 +511,47 @@ namespace mileto
 
                 System.Text.StringBuilder build = new System.Text.StringBuilder();
 
-                char[] charsLine = source.ToCharArray();
-
-                foreach (
-                    char consony in charsLine )
+                foreach (char c in source)
                 {
-                    if (consony == 228 || consony == 225 || consony == 224 || consony == 226 || consony == 227 || consony == 229)
+                    if (c == 228 || c == 225 || c == 224 || c == 226 || c == 227 || c == 229)
                     {
                         build.Append('a');
                     }
-                    else if (consony == 233 || consony == 232 || consony == 234 || consony == 235)
+                    else if (c == 233 || c == 232 || c == 234 || c == 235)
                     {
                         build.Append('e');
                     }
-                    else if (consony == 236 || consony == 237 || consony == 239 || consony == 238)
+                    else if (c == 236 || c == 237 || c == 239 || c == 238)
                     {
                         build.Append('i');
                     }
-                    else if (consony == 242 || consony == 243 || consony == 244 || consony == 246 || consony == 245)
+                    else if (c == 242 || c == 243 || c == 244 || c == 246 || c == 245)
                     {
                         build.Append('o');
                     }
-                    else if (consony == 249 || consony == 250 || consony == 252 || consony == 251)
+                    else if (c == 249 || c == 250 || c == 252 || c == 251)
                     {
                         build.Append('u');
                     }
-                    else if (consony == 255 || consony == 253)
+                    else if (c == 255 || c == 253)
                     {
                         build.Append('y');
                     }
-                    else if (consony == 231)
+                    else if (c == 231)
                     {
                         build.Append('c');
                     }
-                    else if (consony == 241)
+                    else if (c == 241)
                     {
                         build.Append('n');
                     }
-                    else if (consony == 10)
+                    else if (c == 10)
                     {
                         build.Append(' ');
                     }
                     else
                     {
-                        build.Append(consony);
+                        build.Append(c);
                     }
                 }
 
@@ -736,44 +730,44 @@ namespace mileto
                 {
                     if (source.Contains("@"))
                     {
-                        Enoncé = titre + "|" + info + "|" + cible + "|" + header + "|" + pertinence.ToString() + "|" + Enoncé + "|" + header_Chaine;
-                        if (moteur == 1) { CaptureMail1(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 2) { CaptureMail2(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 3) { CaptureMail3(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 4) { CaptureMail4(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 5) { CaptureMail5(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 6) { CaptureMail6(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 7) { CaptureMail7(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 8) { CaptureMail8(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 9) { CaptureMail9(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 10) { CaptureMail10(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 11) { CaptureMail11(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 12) { CaptureMail12(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 13) { CaptureMail13(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 14) { CaptureMail14(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 15) { CaptureMail15(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 16) { CaptureMail16(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 17) { CaptureMail17(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 18) { CaptureMail18(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 19) { CaptureMail19(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 20) { CaptureMail20(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 21) { CaptureMail21(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 22) { CaptureMail22(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 23) { CaptureMail23(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 24) { CaptureMail24(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 25) { CaptureMail25(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 26) { CaptureMail26(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 27) { CaptureMail27(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 28) { CaptureMail28(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 29) { CaptureMail29(source, Enoncé, distributeur, moteur); return; }
-                        if (moteur == 30) { CaptureMail30(source, Enoncé, distributeur, moteur); return; }
+                        url = titre + "|" + info + "|" + cible + "|" + header + "|" + pertinence.ToString() + "|" + url + "|" + header_Chaine;
+                        if (index == 1) { CaptureMail1(source, url, moteur, index); return; }
+                        if (index == 2) { CaptureMail2(source, url, moteur, index); return; }
+                        if (index == 3) { CaptureMail3(source, url, moteur, index); return; }
+                        if (index == 4) { CaptureMail4(source, url, moteur, index); return; }
+                        if (index == 5) { CaptureMail5(source, url, moteur, index); return; }
+                        if (index == 6) { CaptureMail6(source, url, moteur, index); return; }
+                        if (index == 7) { CaptureMail7(source, url, moteur, index); return; }
+                        if (index == 8) { CaptureMail8(source, url, moteur, index); return; }
+                        if (index == 9) { CaptureMail9(source, url, moteur, index); return; }
+                        if (index == 10) { CaptureMail10(source, url, moteur, index); return; }
+                        if (index == 11) { CaptureMail11(source, url, moteur, index); return; }
+                        if (index == 12) { CaptureMail12(source, url, moteur, index); return; }
+                        if (index == 13) { CaptureMail13(source, url, moteur, index); return; }
+                        if (index == 14) { CaptureMail14(source, url, moteur, index); return; }
+                        if (index == 15) { CaptureMail15(source, url, moteur, index); return; }
+                        if (index == 16) { CaptureMail16(source, url, moteur, index); return; }
+                        if (index == 17) { CaptureMail17(source, url, moteur, index); return; }
+                        if (index == 18) { CaptureMail18(source, url, moteur, index); return; }
+                        if (index == 19) { CaptureMail19(source, url, moteur, index); return; }
+                        if (index == 20) { CaptureMail20(source, url, moteur, index); return; }
+                        if (index == 21) { CaptureMail21(source, url, moteur, index); return; }
+                        if (index == 22) { CaptureMail22(source, url, moteur, index); return; }
+                        if (index == 23) { CaptureMail23(source, url, moteur, index); return; }
+                        if (index == 24) { CaptureMail24(source, url, moteur, index); return; }
+                        if (index == 25) { CaptureMail25(source, url, moteur, index); return; }
+                        if (index == 26) { CaptureMail26(source, url, moteur, index); return; }
+                        if (index == 27) { CaptureMail27(source, url, moteur, index); return; }
+                        if (index == 28) { CaptureMail28(source, url, moteur, index); return; }
+                        if (index == 29) { CaptureMail29(source, url, moteur, index); return; }
+                        if (index == 30) { CaptureMail30(source, url, moteur, index); return; }
                     }
                     else
                     {
                         string NomDeDomaine = string.Empty;
                         try
                         {
-                            System.Uri myUri = new System.Uri(Enoncé);
+                            System.Uri myUri = new System.Uri(url);
                             NomDeDomaine = myUri.DnsSafeHost;
                             Liste_URL_BlackList.Add(NomDeDomaine);
                         }
@@ -803,10 +797,10 @@ namespace mileto
             }
             catch (Exception ex)
             {
-                System.Console.WriteLine("[ERREUR RechercheEmail" + moteur.ToString() + "] " + Enoncé + " - " + ex.Message + "\r\n");
-                RechercheBuzy[moteur] = false;
+                System.Console.WriteLine("[ERREUR RechercheEmail" + index.ToString() + "] " + url + " - " + ex.Message + "\r\n");
+                RechercheBuzy[index] = false;
             }
-            RechercheBuzy[moteur] = false;
+            RechercheBuzy[index] = false;
         }
     }
 }
